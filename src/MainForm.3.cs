@@ -2,12 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using XPTable.Editors;
 using XPTable.Events;
 using XPTable.Models;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using ygoow.UIComponents;
+using ralrovan.UIComponents;
 
 
 namespace ralrovan

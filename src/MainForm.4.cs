@@ -3,19 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 using System.Collections.Generic;
-using DynDshell;
 using XPTable.Models;
-using XPTable.Editors;
-using XPTable.Renderers;
 using XPTable.Events;
 using System.Drawing.Drawing2D;
-using ygoow.UIComponents;
-using ygoow.SingleInstancing;
-using YgoowCore;
-using YgoowCore.FancyUploads;
-using YgoowCore.Announces;
-using ygoow.ColumnModels;
-using ygoow.Tables;
+using ralrovan.UIComponents;
+using ralrovan.SingleInstancing;
 
 namespace ralrovan
 {
