@@ -1,0 +1,156 @@
+using System;
+using System.Windows.Forms;
+
+namespace ralrovan
+{
+    public partial class MainForm
+    {
+        private void Lista_CellDoubleClick(object sender, XPTable.Events.CellMouseEventArgs e)
+        {
+        }
+
+        private void Lista_CellKeyUp(object sender, XPTable.Events.CellKeyEventArgs e)
+        {
+        }
+
+        private void Lista_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+
+        private void Lista_SelectionChanged(object sender, XPTable.Events.SelectionEventArgs e)
+        {
+        }
+
+        private void Queue_CellKeyUp(object sender, XPTable.Events.CellKeyEventArgs e)
+        {
+        }
+
+        private void Queue_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+
+        private void UpdateSpeedTimer_Tick(object sender, System.EventArgs e)
+        {
+        }
+
+        private void checkSegmentsItemContextMenuStrip_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void del_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void dl_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void dodaj_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void kolejkaOpenDLFolder_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void kolejkaSprawdzSegmenty_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void kolejkaWlasciwosci_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void movedown_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void movefirst_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void movelast_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void moveup_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void naKoniecToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void naPoczatekToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void openDLFolderTSButton_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void otworzFolderPobieraniaToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void removeDownloaded_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItem12_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItem13_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItem2_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItem3_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItem4_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripSplitButton2_ButtonClick(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripSplitButton3_ButtonClick(object sender, System.EventArgs e)
+        {
+        }
+
+        private void toolStripSplitButton4_ButtonClick(object sender, System.EventArgs e)
+        {
+        }
+
+        private void tryDownloadBadSegments_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void uruchomPlikTSButton_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void usunButton_ButtonClick(object sender, System.EventArgs e)
+        {
+        }
+
+        private void usunWszystkieZakonczoneZListyToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void usunZadaniezListy_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void wlasciwosciToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+
+namespace ralrovan
+{
+    public partial class MainForm
+    {
+        private void Main_Load(object sender, System.EventArgs e)
+        {
+        }
+
+        private void Main_Shown(object sender, System.EventArgs e)
+        {
+        }
+
+        private void Main_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+        }
+
+        private void ReklamyPopupTimer_Tick(object sender, System.EventArgs e)
+        {
+        }
+
+        private void button2_Click_1(object sender, System.EventArgs e)
+        {
+        }
+
+        private void button8_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void button15_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void button16_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void SettingsDownloadSpeedLimit_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void SettingsUploadSpeedLimit_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void SettingsDownloadFinishedAction_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void SettingsUploadFinishedAction_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void SettingsSearchHashcode_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void DefaultLang_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+        }
+    }
+}

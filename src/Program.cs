@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+using ralrovan.SingleInstancing;
+
+namespace ralrovan
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            using (SingleInstance instance = new SingleInstance(SingleInstance.DefaultPort))
+            {
+                if (!instance.IsFirst)
+                {
+                    instance.Send(args);
+                    return;
+                }
+                MainForm form = new MainForm();
+                instance.Listen(form);
+                Application.Run(form);
+            }
+        }
+    }
+}
