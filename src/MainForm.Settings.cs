@@ -1,12 +1,28 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace ralrovan
 {
     public partial class MainForm
     {
+        /// <summary>The settings kept in ustawienia.ini besides the controls' own values.</summary>
+        private Dictionary<string, string> ustawienia = new Dictionary<string, string>();
+
+        private void SaveSettings()
+        {
+        }
+
+        /// <summary>Start arguments, and those a later start hands over: a .hashcode file or a hashcode: link.</summary>
+        private void TakeArguments(string[] args)
+        {
+        }
+
         private void Main_Load(object sender, System.EventArgs e)
         {
+            this.MakeColumns();
+            this.trayIcon.Visible = true;
+            this.button2_Click(this, EventArgs.Empty);
         }
 
         private void Main_Shown(object sender, System.EventArgs e)
