@@ -23,6 +23,7 @@ namespace ralrovan
         private Widok widok = Widok.Pobieranie;
         private int porada;
         private bool szukanie;
+        private bool przywracanie;
 
         /// <summary>Current transfer speeds in KB/s, kept by the download and upload parts.</summary>
         internal double PredkoscPobierania, PredkoscWysylania;
@@ -221,7 +222,7 @@ namespace ralrovan
 
         private void Main_Resize(object sender, System.EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized && this.SettingsMinimizeToTray.Checked)
+            if (this.WindowState == FormWindowState.Minimized && this.SettingsMinimizeToTray.Checked && !this.przywracanie)
             {
                 this.Hide();
                 this.trayIcon.Visible = true;
@@ -243,8 +244,10 @@ namespace ralrovan
 
         private void przywrocToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            this.przywracanie = true;
             this.Show();
             this.WindowState = FormWindowState.Normal;
+            this.przywracanie = false;
             this.Activate();
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using ralrovan.SingleInstancing;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ralrovan.Tests")]
+
 namespace ralrovan
 {
     static class Program

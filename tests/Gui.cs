@@ -38,9 +38,9 @@ namespace ralrovan.Tests
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        public static void Call(this MainForm form, string handler, EventArgs e = null)
+        public static void Call(this MainForm form, string handler, EventArgs e = null, object sender = null)
         {
-            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
+            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new object[] { sender ?? form, e ?? EventArgs.Empty });
             Application.DoEvents();
         }
 

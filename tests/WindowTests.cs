@@ -128,12 +128,10 @@ namespace ralrovan.Tests
             {
                 form.Get<CheckBox>("SettingsMinimizeToTray").Checked = true;
                 form.WindowState = FormWindowState.Minimized;
-                form.Call("Main_Resize");
-                Assert.False(form.Visible);
+                Assert.True(Gui.Wait(() => !form.Visible));
                 Assert.True(form.Get<NotifyIcon>("trayIcon").Visible);
                 form.Call("notifyIcon1_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-                Assert.True(form.Visible);
-                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.True(Gui.Wait(() => form.Visible && form.WindowState == FormWindowState.Normal, 5), form.Visible + " " + form.WindowState);
             }
         }
 
@@ -170,19 +168,19 @@ namespace ralrovan.Tests
             {
                 Button log = form.Get<Button>("logButton");
                 System.Drawing.Color before = log.ForeColor;
-                form.Call("logButton_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
+                form.Call("logButton_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0), log);
                 Assert.NotEqual(before, log.ForeColor);
-                form.Call("logButton_MouseLeave");
+                form.Call("logButton_MouseLeave", null, log);
                 Assert.Equal(before, log.ForeColor);
                 Button browse = form.Get<Button>("button2");
-                typeof(MainForm).GetMethod("button2_MouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { browse, new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0) });
+                form.Call("button2_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0), browse);
                 Assert.Equal(browse.FlatAppearance.MouseOverBackColor, browse.BackColor);
 
                 Table lista = form.Get<Table>("Lista");
                 lista.TableModel.Rows.Add(new Row(new[] { new string('x', 80), "1 MB" }));
                 Column name = lista.ColumnModel.Columns[0];
                 name.Width = 20;
-                typeof(MainForm).GetMethod("Lista_HeaderDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { lista, new XPTable.Events.HeaderMouseEventArgs(name, 0, 0, 0, 0, MouseButtons.Left, 2) });
+                form.Call("Lista_HeaderDoubleClick", new XPTable.Events.HeaderMouseEventArgs(name, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), lista);
                 Assert.True(name.Width > TextRenderer.MeasureText(new string('x', 80), lista.Font).Width);
             }
         }
