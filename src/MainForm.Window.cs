@@ -69,6 +69,58 @@ namespace ralrovan
             }
         }
 
+        /// <summary>A small window made in code that asks for a text; null when cancelled.</summary>
+        internal string AskText(string tytul, string etykieta, string tekst, bool wiele)
+        {
+            using (Form okno = this.NewWindow(tytul, tekst, wiele, false))
+            {
+                okno.Controls[1].Text = etykieta;
+                return this.Okno(okno) == DialogResult.OK ? okno.Controls[0].Text : null;
+            }
+        }
+
+        /// <summary>A small window made in code that shows a text to read or copy.</summary>
+        internal void ShowText(string tytul, string tekst)
+        {
+            using (Form okno = this.NewWindow(tytul, tekst, true, true))
+            {
+                this.Okno(okno);
+            }
+        }
+
+        /// <summary>Window in the program's colours: [0] the text box, [1] the label, [2] OK, [3] Anuluj.</summary>
+        private Form NewWindow(string tytul, string tekst, bool wiele, bool tylkoOdczyt)
+        {
+            Form okno = new Form();
+            okno.Text = tytul;
+            okno.BackColor = Color.FromArgb(47, 68, 79);
+            okno.ForeColor = Color.White;
+            okno.FormBorderStyle = FormBorderStyle.FixedDialog;
+            okno.StartPosition = FormStartPosition.CenterParent;
+            okno.ClientSize = new Size(520, wiele ? 330 : 110);
+            TextBox pole = new TextBox();
+            pole.Multiline = wiele;
+            pole.ScrollBars = wiele ? ScrollBars.Vertical : ScrollBars.None;
+            pole.ReadOnly = tylkoOdczyt;
+            pole.Text = tekst;
+            pole.Bounds = new Rectangle(10, 30, 500, okno.ClientSize.Height - 75);
+            Label etykieta = new Label();
+            etykieta.Bounds = new Rectangle(10, 8, 500, 18);
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.Bounds = new Rectangle(tylkoOdczyt ? 430 : 340, okno.ClientSize.Height - 35, 80, 25);
+            Button anuluj = new Button();
+            anuluj.Text = "Anuluj";
+            anuluj.DialogResult = DialogResult.Cancel;
+            anuluj.Bounds = new Rectangle(430, okno.ClientSize.Height - 35, 80, 25);
+            anuluj.Visible = !tylkoOdczyt;
+            okno.Controls.AddRange(new Control[] { pole, etykieta, ok, anuluj });
+            okno.AcceptButton = wiele ? null : ok;
+            okno.CancelButton = anuluj;
+            return okno;
+        }
+
         private void MakeColumns()
         {
             this.AddColumns(this.ListaColumns, "Nazwa", 230, "Rozmiar", 80, "Pobrano", 80, "#Postęp", 120, "Prędkość", 80, "Status", 140);
