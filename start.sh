@@ -3,7 +3,7 @@
 # on an Xvfb display when no DISPLAY is set. The stand-in ends with the program.
 set -u
 cd "$(dirname "$0")"
-dotnet build src/ralrovan.csproj -v q -nologo >/dev/null && dotnet build stubs/HostServer/HostServer.csproj -v q -nologo >/dev/null || exit 1
+for p in src/ralrovan.csproj stubs/HostServer/HostServer.csproj; do dotnet build "$p" -v q -nologo -clp:ErrorsOnly || exit 1; done
 mono stubs/HostServer/bin/Debug/net48/HostServer.exe "${HOSTSERVER_DATA:-hostserver-data}" 2525 1110 8025 & server=$!
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :96 -screen 0 1280x1024x24 >/dev/null 2>&1 & xvfb=$!

@@ -1,10 +1,36 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using ralrovan.XCore;
 
 namespace ralrovan
 {
     public partial class MainForm
     {
+        /// <summary>
+        /// Reads the hashcode in a text: without a password, then the download password list, then the
+        /// password asked for. No hashcode or a wrong password gives a message and null.
+        /// </summary>
+        internal Hashcode ReadHashcode(string tekst)
+        {
+            try
+            {
+                Hashcode hashcode = Hashcode.Read(tekst ?? "", this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList(),
+                    () => this.AskText("Hasło pobierania", "Hashcode jest chroniony hasłem. Podaj hasło pobierania:", "", false));
+                if (hashcode == null)
+                {
+                    this.Komunikat("Nieprawidłowy hashcode", MessageBoxButtons.OK);
+                }
+                return hashcode;
+            }
+            catch (Exception ex) when (ex is InvalidDataException || ex is UnauthorizedAccessException)
+            {
+                this.Komunikat(ex.Message, MessageBoxButtons.OK);
+                return null;
+            }
+        }
+
         private void Lista_CellDoubleClick(object sender, XPTable.Events.CellMouseEventArgs e)
         {
         }
