@@ -8,6 +8,7 @@ mono stubs/HostServer/bin/Debug/net48/HostServer.exe "${HOSTSERVER_DATA:-hostser
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :96 -screen 0 1280x1024x24 >/dev/null 2>&1 & xvfb=$!
   export DISPLAY=:96; sleep 1
+  command -v openbox >/dev/null && { openbox >/dev/null 2>&1 & wm=$!; }
 fi
 mono src/bin/Debug/net48/ralrovan.exe "$@"
-kill "$server" ${xvfb:-} 2>/dev/null
+kill "$server" ${wm:-} ${xvfb:-} 2>/dev/null

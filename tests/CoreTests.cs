@@ -10,33 +10,8 @@ using Xunit;
 namespace ralrovan.Tests
 {
     /// <summary>src/XCore against the stand-in server started in-process on free ports.</summary>
-    public class CoreTests : IDisposable
+    public class CoreTests : StandIn
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "ralrovan-" + Guid.NewGuid().ToString("N"));
-        private readonly HostServer.Server server;
-        private readonly Account jan = new Account("jan", "tajne", "localhost");
-
-        public CoreTests()
-        {
-            Directory.CreateDirectory(this.folder);
-            this.server = new HostServer.Server(this.folder, 0, 0, 0);
-            this.server.Start();
-            this.server.AddAccount("jan", "tajne", "localhost");
-            string path = Path.Combine(this.folder, "serwery.txt");
-            File.WriteAllLines(path, new[]
-            {
-                $"host;localhost;127.0.0.1:{this.server.SmtpPort};127.0.0.1:{this.server.Pop3Port};http://127.0.0.1:{this.server.HttpPort}/",
-                $"forum;p2m.com.pl;http://127.0.0.1:{this.server.HttpPort}/forum"
-            });
-            Servers.Current = Servers.Load(path);
-        }
-
-        public void Dispose()
-        {
-            this.server.Stop();
-            Directory.Delete(this.folder, true);
-        }
-
         [Fact]
         public void SegmentsSentBySmtpAndHttpComeBackByPop3()
         {
