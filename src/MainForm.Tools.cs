@@ -142,7 +142,7 @@ namespace ralrovan
                 })))
             {
                 lista = (ListView)okno.Controls["lista"];
-                zapisz();
+                lista.Items.AddRange(konta.Select(this.AccountItem).ToArray());
                 bool ok = this.Okno(okno) == DialogResult.OK;
                 return pick && ok ? lista.SelectedItems.Cast<ListViewItem>().Select(i => (Account)i.Tag).ToList() : null;
             }
@@ -281,6 +281,7 @@ namespace ralrovan
         private Form ToolWindow(string tytul, string[] kolumny, bool anuluj, params object[] elementy)
         {
             Form okno = this.NewWindow(tytul, "", false, !anuluj);
+            // NewWindow's text box and label go; its OK and Anuluj stay.
             okno.Controls[0].Dispose();
             okno.Controls[0].Dispose();
             int y = 10, x = 10;
