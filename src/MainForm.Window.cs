@@ -23,6 +23,7 @@ namespace ralrovan
         private Widok widok = Widok.Pobieranie;
         private int porada;
         private bool szukanie;
+        private bool przywracanie;
 
         /// <summary>Current transfer speeds in KB/s, kept by the download and upload parts.</summary>
         internal double PredkoscPobierania, PredkoscWysylania;
@@ -66,6 +67,58 @@ namespace ralrovan
             {
                 this.Log("Nie można otworzyć " + cel + ": " + ex.Message);
             }
+        }
+
+        /// <summary>A small window made in code that asks for a text; null when cancelled.</summary>
+        internal string AskText(string tytul, string etykieta, string tekst, bool wiele)
+        {
+            using (Form okno = this.NewWindow(tytul, tekst, wiele, false))
+            {
+                okno.Controls[1].Text = etykieta;
+                return this.Okno(okno) == DialogResult.OK ? okno.Controls[0].Text : null;
+            }
+        }
+
+        /// <summary>A small window made in code that shows a text to read or copy.</summary>
+        internal void ShowText(string tytul, string tekst)
+        {
+            using (Form okno = this.NewWindow(tytul, tekst, true, true))
+            {
+                this.Okno(okno);
+            }
+        }
+
+        /// <summary>Window in the program's colours: [0] the text box, [1] the label, [2] OK, [3] Anuluj.</summary>
+        private Form NewWindow(string tytul, string tekst, bool wiele, bool tylkoOdczyt)
+        {
+            Form okno = new Form();
+            okno.Text = tytul;
+            okno.BackColor = Color.FromArgb(47, 68, 79);
+            okno.ForeColor = Color.White;
+            okno.FormBorderStyle = FormBorderStyle.FixedDialog;
+            okno.StartPosition = FormStartPosition.CenterParent;
+            okno.ClientSize = new Size(520, wiele ? 330 : 110);
+            TextBox pole = new TextBox();
+            pole.Multiline = wiele;
+            pole.ScrollBars = wiele ? ScrollBars.Vertical : ScrollBars.None;
+            pole.ReadOnly = tylkoOdczyt;
+            pole.Text = tekst;
+            pole.Bounds = new Rectangle(10, 30, 500, okno.ClientSize.Height - 75);
+            Label etykieta = new Label();
+            etykieta.Bounds = new Rectangle(10, 8, 500, 18);
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.Bounds = new Rectangle(tylkoOdczyt ? 430 : 340, okno.ClientSize.Height - 35, 80, 25);
+            Button anuluj = new Button();
+            anuluj.Text = "Anuluj";
+            anuluj.DialogResult = DialogResult.Cancel;
+            anuluj.Bounds = new Rectangle(430, okno.ClientSize.Height - 35, 80, 25);
+            anuluj.Visible = !tylkoOdczyt;
+            okno.Controls.AddRange(new Control[] { pole, etykieta, ok, anuluj });
+            okno.AcceptButton = wiele ? null : ok;
+            okno.CancelButton = anuluj;
+            return okno;
         }
 
         private void MakeColumns()
@@ -221,7 +274,7 @@ namespace ralrovan
 
         private void Main_Resize(object sender, System.EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized && this.SettingsMinimizeToTray.Checked)
+            if (this.WindowState == FormWindowState.Minimized && this.SettingsMinimizeToTray.Checked && !this.przywracanie)
             {
                 this.Hide();
                 this.trayIcon.Visible = true;
@@ -243,8 +296,10 @@ namespace ralrovan
 
         private void przywrocToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            this.przywracanie = true;
             this.Show();
             this.WindowState = FormWindowState.Normal;
+            this.przywracanie = false;
             this.Activate();
         }
 
