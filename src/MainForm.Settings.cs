@@ -368,6 +368,7 @@ namespace ralrovan
         private void Main_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             this.SaveSettings();
+            this.trayIcon.Visible = false;
         }
 
         private void ReklamyPopupTimer_Tick(object sender, System.EventArgs e)
