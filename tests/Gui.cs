@@ -30,6 +30,7 @@ namespace ralrovan.Tests
             form.Komunikat = (text, buttons) => { Messages.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : Answer; };
             form.Show();
             Application.DoEvents();
+            Messages.Clear();
             return form;
         }
 
