@@ -168,6 +168,7 @@ namespace ralrovan
                 string v = Wartosc(c);
                 if (v != null) this.ustawienia[c.Name] = v;
             }
+            this.StoreSchemes();
             Jezyki.Zapisz(SettingsFile, this.ustawienia);
             Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
             string program = "\"" + Path.Combine(AppPaths.ProgramFolder, "ralrovan.exe") + "\"";
@@ -264,6 +265,8 @@ namespace ralrovan
             this.SettingsLanguage.SelectedItem2 = Jezyki.Polski;
             this.MakeColumns();
             this.LoadSettings();
+            this.LoadSchemes();
+            this.LoadUploaded();
             this.SettingsDownloadSpeedLimit_CheckedChanged(this, e);
             this.SettingsUploadSpeedLimit_CheckedChanged(this, e);
             this.SettingsDownloadFinishedAction_CheckedChanged(this, e);

@@ -20,23 +20,22 @@ namespace ralrovan.Tests
             AccountBase.FilePath = Path.Combine(this.folder, "baza-kont.txt");
             this.form = Gui.Open();
             this.form.Get<TextBox>("SettingsUploadInfoFolder").Text = Path.Combine(this.folder, "info");
-            foreach (string lista in new[] { "UploadSettingsHost", "SettingsUploadSchemeHostList", "SettingsUploadSchemeHelpHostList" })
-            {
-                ComboBoxEx host = this.form.Get<ComboBoxEx>(lista);
-                if (host.Items.Count == 0) host.Items.Add("localhost");
-                host.SelectedItem2 = "localhost";
-            }
             this.form.Okno = o => DialogResult.OK;
             this.form.Get<TrackBar>("SettingsSegmentSize").Value = 1;
         }
 
         public override void Dispose()
         {
-            // Mono's NotifyIcon(IContainer) does not join the container: undisposed, its finalizer closes the balloon after X is gone
-            this.form.Get<NotifyIcon>("trayIcon").Dispose();
-            this.form.Dispose();
+            Close(this.form);
             AccountBase.FilePath = null;
             base.Dispose();
+        }
+
+        private static void Close(MainForm f)
+        {
+            // Mono's NotifyIcon(IContainer) does not join the container: undisposed, its finalizer closes the balloon after X is gone
+            f.Get<NotifyIcon>("trayIcon").Dispose();
+            f.Dispose();
         }
 
         private TableModel Items(string name) => this.form.Get<TableModel>(name);
@@ -137,6 +136,7 @@ namespace ralrovan.Tests
         [Fact]
         public void SchemeAddedSavedMadeDefaultAndDeletedWithItsEntries()
         {
+            this.form.Get<Button>("button20").PerformClick();
             this.form.Call("SettingsUploadSchemesAdd_Click");
             Assert.Equal(new[] { "Podaj nazwę schematu." }, Gui.Messages);
             this.Scheme(false, "duże", "2", "ApplyToSize");
@@ -155,11 +155,12 @@ namespace ralrovan.Tests
             Assert.True(s.Default && s.SizeGreater && s.SizeGreaterMB == 10);
             Assert.Equal("duże (domyślny)", this.form.Get<ComboBox>("SettingsUploadSchemesList").Text);
             this.Scheme(true, "pomoc", "1");
-            this.form.UploadSchemes.Clear();
-            this.form.HelpSchemes.Clear();
-            this.form.LoadSchemes();
-            Assert.Equal("3 x localhost", this.form.UploadSchemes.Single().Entries.Single());
-            Assert.Equal("pomoc", this.form.HelpSchemes.Single().Name);
+            this.form.Get<Button>("uploadButton").PerformClick();
+            MainForm again = Gui.Open(false);
+            Assert.Equal("3 x localhost", again.UploadSchemes.Single().Entries.Single());
+            Assert.Equal("pomoc", again.HelpSchemes.Single().Name);
+            Assert.Equal("duże", again.Get<TextBox>("SettingsUploadSchemeName").Text);
+            Close(again);
             this.form.Call("SettingsUploadSchemesDel_Click");
             Assert.Empty(this.form.UploadSchemes);
             Assert.Empty(wpisy.Items);
