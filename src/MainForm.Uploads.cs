@@ -95,7 +95,7 @@ namespace ralrovan
 
         private void SchemeToFields(GrupaSchematow g)
         {
-            Scheme s = g.Lista.SelectedIndex >= 0 ? g.Schematy[g.Lista.SelectedIndex] : new Scheme { RegisterAccounts = true };
+            Scheme s = g.Lista.SelectedIndex >= 0 ? g.Schematy[g.Lista.SelectedIndex] : new Scheme();
             g.Nazwa.Text = s.Name;
             g.Wpisy.Items.Clear();
             g.Wpisy.Items.AddRange(s.Entries.ToArray());
@@ -283,7 +283,7 @@ namespace ralrovan
 
         private void NextUpload()
         {
-            if (this.UploadQueueItems.Rows.Count == 0 || this.UploadItems.Rows.Cast<Row>().Any(w => ((UploadTask)w.Tag).Running)) return;
+            if (this.UploadQueueItems.Rows.Count == 0 || this.UploadItems.Rows.Any(w => ((UploadTask)w.Tag).Running)) return;
             Row glowa = this.UploadQueueItems.Rows[0];
             this.UploadQueueItems.Rows.Remove(glowa);
             this.StartUpload((string)glowa.Tag);
@@ -316,7 +316,7 @@ namespace ralrovan
             this.UpdateUploads();
             if (t.State == TaskState.Zakonczone)
             {
-                this.UploadItems.Rows.Remove(this.UploadItems.Rows.Cast<Row>().First(w => w.Tag == t));
+                this.UploadItems.Rows.Remove(this.UploadItems.Rows.FirstOrDefault(w => w.Tag == t));
                 Row w = new Row(new string[] { "", "", "", "" });
                 this.ShowUploaded(w, t.Hashcode, t.HashcodeFile);
                 this.UploadedItems.Rows.Add(w);
