@@ -298,7 +298,7 @@ namespace ralrovan
         {
             if (this.IsUploadView())
             {
-                this.Upload_CellDoubleClick(sender, e);
+                this.Upload_CellDoubleClick(e);
             }
             else if (this.widok == Widok.Pobieranie)
             {
@@ -322,7 +322,7 @@ namespace ralrovan
         {
             if (e.KeyCode == Keys.Enter && this.widok != Widok.Wyszukiwarka)
             {
-                this.Lista_CellDoubleClick(sender, null);
+                this.Lista_CellDoubleClick(sender, new XPTable.Events.CellMouseEventArgs(e.Cell, e.Row, e.Column, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0)));
             }
         }
 
@@ -354,7 +354,7 @@ namespace ralrovan
         {
             if (this.IsUploadView())
             {
-                this.Upload_SelectionChanged(sender, e);
+                this.Lista.ContextMenuStrip = this.Upload_SelectionChanged();
                 return;
             }
             Row[] wybrane = this.Lista.SelectedItems;
@@ -406,6 +406,7 @@ namespace ralrovan
         {
             this.RefreshDownloads();
             this.PredkoscPobierania = this.ListaItems.Rows.Select(r => r.Tag).OfType<DownloadTask>().Sum(t => t.Speed);
+            this.UpdateUploads();
             List<TaskState> stany = new TableModel[] { this.ListaItems, this.DoneItems, this.UploadItems, this.UploadedItems }.SelectMany(m => m.Rows).Select(r => r.Tag).OfType<TransferTask>().Select(t => t.State).ToList();
             int kolejka = this.QueueItems.Rows.Count + this.UploadQueueItems.Rows.Count;
             this.label1.Text = string.Format("Wszystkich zadań: {0}        Aktywnych: {1}        W kolejce: {2}        Wstrzymanych: {3}        Zakończonych: {4}        Zatrzymanych: {5}",
@@ -566,7 +567,7 @@ namespace ralrovan
         {
             if (this.IsUploadView())
             {
-                this.Upload_Pause(sender, e);
+                this.Upload_Pause();
                 return;
             }
             this.SelectedDownloads(this.ListaItems).ForEach(t => t.Pause());
@@ -577,7 +578,7 @@ namespace ralrovan
         {
             if (this.IsUploadView())
             {
-                this.Upload_Resume(sender, e);
+                this.Upload_Resume();
                 return;
             }
             this.SelectedDownloads(this.ListaItems).ForEach(t => t.Resume());
@@ -588,7 +589,7 @@ namespace ralrovan
         {
             if (this.IsUploadView())
             {
-                this.Upload_Stop(sender, e);
+                this.Upload_Stop();
                 return;
             }
             this.SelectedDownloads(this.ListaItems).ForEach(t => t.Stop());
