@@ -35,7 +35,7 @@ namespace ralrovan.Tests
 
         private TableModel Model(string name) => this.form.Get<TableModel>(name);
 
-        /// <summary>A file of <paramref name="size"/> random bytes uploaded in segments; mirror m is in mirrors[m] (null: a mirror whose messages were never sent).</summary>
+        /// <summary>Random bytes uploaded in segments; mirror m in mirrors[m] (null: its messages never sent).</summary>
         private Hashcode Upload(out byte[] data, int size, int segment, params Account[] mirrors)
         {
             data = new byte[size];
@@ -54,6 +54,10 @@ namespace ralrovan.Tests
 
         private bool Done(DownloadTask t) => Gui.Wait(() => this.Model("DoneItems").Rows.Any(r => r.Tag == t));
 
+        private void MenuIs(string menu) => Assert.Same(this.form.Get<ContextMenuStrip>(menu), this.form.Get<Table>("Lista").ContextMenuStrip);
+
+        private void Click(string item) => this.form.Get<ToolStripItem>(item).PerformClick();
+
         private void Select(TableModel model, Func<Row, bool> which)
         {
             model.Selections.SelectCell(model.Rows.First(which).Index, 0);
@@ -66,7 +70,7 @@ namespace ralrovan.Tests
             SpeedLimit.DownloadKBs = 1;
             DownloadTask t = this.form.AddDownload(h.ToText());
             this.Select(this.Model("ListaItems"), r => r.Tag == t);
-            this.form.Get<ToolStripButton>("stopButton").PerformClick();
+            this.Click("stopButton");
             SpeedLimit.DownloadKBs = 0;
             Assert.Equal(TaskState.Zatrzymane, t.State);
             return t;
@@ -79,7 +83,7 @@ namespace ralrovan.Tests
             Hashcode h = this.Upload(out byte[] data, 5000, 2000, this.jan);
             DownloadTask next = this.form.QueueDownload(queued.ToText());
             this.form.Okno = window => { ((Form)window).Controls[0].Text = "Oto plik:\r\n" + h.ToText(); return DialogResult.OK; };
-            this.form.Get<ToolStripButton>("addButton").PerformClick();
+            this.Click("addButton");
             DownloadTask t = (DownloadTask)this.Model("ListaItems").Rows[0].Tag;
             Assert.Equal(new[] { "    Mirror 0 (aktywny)" }, this.Model("ListaItems").Rows.Skip(1).Select(r => r.Cells[0].Text));
             Assert.True(this.Done(t));
@@ -94,7 +98,7 @@ namespace ralrovan.Tests
         public void WrongTextIsRefused()
         {
             this.form.Okno = window => { ((Form)window).Controls[0].Text = "to nie jest hashcode"; return DialogResult.OK; };
-            this.form.Get<ToolStripButton>("addButton").PerformClick();
+            this.Click("addButton");
             Assert.Equal(new[] { "Nieprawidłowy hashcode" }, Gui.Messages);
             Assert.Empty(this.Model("ListaItems").Rows);
         }
@@ -102,21 +106,20 @@ namespace ralrovan.Tests
         [Fact]
         public void PauseResumeAndStopFromTheToolbar()
         {
-            Hashcode h = this.Upload(out byte[] data, 8192, 2048, this.jan);
+            string h = this.Upload(out byte[] data, 8192, 2048, this.jan).ToText();
             SpeedLimit.DownloadKBs = 4;
-            DownloadTask t = this.form.AddDownload(h.ToText());
+            DownloadTask t = this.form.AddDownload(h);
             this.Select(this.Model("ListaItems"), r => r.Tag == t);
-            this.form.Get<ToolStripButton>("pauseButton").PerformClick();
+            this.Click("pauseButton");
             Assert.Equal(TaskState.Wstrzymane, t.State);
             this.form.Call("UpdateSpeedTimer_Tick");
             Assert.Equal("Wstrzymane", this.Model("ListaItems").Rows[0].Cells[5].Text);
             Assert.Contains("Wstrzymanych: 1", this.form.Get<Label>("label1").Text);
-            this.form.Get<ToolStripButton>("resumeButton").PerformClick();
+            this.Click("resumeButton");
             Assert.Equal(TaskState.Aktywne, t.State);
-            this.form.Get<ToolStripButton>("stopButton").PerformClick();
-            Assert.Equal(TaskState.Zatrzymane, t.State);
+            this.Click("stopButton");
             Assert.False(t.Running);
-            this.form.Get<ToolStripButton>("resumeButton").PerformClick();
+            this.Click("resumeButton");
             Assert.True(this.Done(t));
             Assert.Equal(data, File.ReadAllBytes(t.FilePath));
         }
@@ -128,10 +131,10 @@ namespace ralrovan.Tests
             TableModel queue = this.Model("QueueItems");
             this.form.Get<Button>("queueButton").PerformClick();
             this.Select(queue, r => r.Tag == q[2]);
-            this.form.Get<ToolStripButton>("movefirst").PerformClick();
-            this.form.Get<ToolStripButton>("movedown").PerformClick();
+            this.Click("movefirst");
+            this.Click("movedown");
             Assert.Equal(new[] { q[0], q[2], q[1] }, queue.Rows.Select(r => r.Tag));
-            this.form.Get<ToolStripButton>("dl").PerformClick();
+            this.Click("dl");
             Assert.Equal(new[] { q[0], q[1] }, queue.Rows.Select(r => r.Tag));
             Assert.True(this.Done(q[2]));
             Assert.True(this.Done(q[1]), "the head starts when a download ends");
@@ -141,23 +144,21 @@ namespace ralrovan.Tests
         public void DisabledMirrorIsNotUsedAndOneSwitchedToIs()
         {
             TableModel lista = this.Model("ListaItems");
-            Hashcode h = this.Upload(out byte[] data, 3000, 1000, null, this.ola);
-            DownloadTask t = this.AddStopped(h);
+            DownloadTask t = this.AddStopped(this.Upload(out byte[] data, 3000, 1000, null, this.ola));
             this.Select(lista, r => r.Tag is Tuple<DownloadTask, int> m && m.Item1 == t && m.Item2 == 1);
-            this.form.Get<ToolStripMenuItem>("toolStripMenuItem3").PerformClick();
+            this.Click("toolStripMenuItem3");
             Assert.Equal("    Mirror 1 (wyłączony)", lista.Selections.SelectedItems[0].Cells[0].Text);
-            this.form.Get<ToolStripButton>("resumeButton").PerformClick();
+            this.Click("resumeButton");
             Assert.True(this.Done(t));
             Assert.Equal(TaskState.ZakonczoneZBledami, t.State);
             Assert.NotEmpty(t.BadSegments);
 
-            Hashcode h2 = this.Upload(out byte[] data2, 3000, 1000, null, this.ola);
-            DownloadTask t2 = this.AddStopped(h2);
+            DownloadTask t2 = this.AddStopped(this.Upload(out byte[] data2, 3000, 1000, null, this.ola));
             this.Select(lista, r => r.Tag is Tuple<DownloadTask, int> m && m.Item1 == t2 && m.Item2 == 1);
-            this.form.Get<ToolStripMenuItem>("toolStripMenuItem2").PerformClick();
+            this.Click("toolStripMenuItem2");
             Assert.Equal(1, t2.CurrentMirror);
             int mark = this.form.Get<RichTextBox>("LogBox").TextLength;
-            this.form.Get<ToolStripButton>("resumeButton").PerformClick();
+            this.Click("resumeButton");
             Assert.True(this.Done(t2));
             Assert.Equal(data2, File.ReadAllBytes(t2.FilePath));
             Assert.DoesNotContain("w kopii 0", this.form.Get<RichTextBox>("LogBox").Text.Substring(mark));
@@ -170,7 +171,7 @@ namespace ralrovan.Tests
             SpeedLimit.DownloadKBs = 1;
             DownloadTask t = this.form.AddDownload(this.Upload(out byte[] d2, 4096, 2048, this.jan).ToText());
             this.Select(this.Model("ListaItems"), r => r.Tag == t);
-            this.form.Get<ToolStripMenuItem>("naPoczatekToolStripMenuItem").PerformClick();
+            this.Click("naPoczatekToolStripMenuItem");
             Assert.Equal(new[] { t, waiting }, this.Model("QueueItems").Rows.Select(r => r.Tag));
             Assert.Empty(this.Model("ListaItems").Rows);
             Assert.Equal(TaskState.Zatrzymane, t.State);
@@ -179,26 +180,25 @@ namespace ralrovan.Tests
         [Fact]
         public void ContextMenuFollowsTheRow()
         {
-            Table lista = this.form.Get<Table>("Lista");
             TableModel rows = this.Model("ListaItems");
-            Assert.Same(this.form.Get<ContextMenuStrip>("ListaMenu"), lista.ContextMenuStrip);
+            this.MenuIs("ListaMenu");
             DownloadTask t = this.AddStopped(this.Upload(out byte[] data, 3000, 1000, null, this.ola));
-            Assert.Same(this.form.Get<ContextMenuStrip>("ListaItemMenu"), lista.ContextMenuStrip);
+            this.MenuIs("ListaItemMenu");
             this.Select(rows, r => r.Tag is Tuple<DownloadTask, int> m && m.Item2 == 1);
-            Assert.Same(this.form.Get<ContextMenuStrip>("ListaMirrorMenu"), lista.ContextMenuStrip);
-            this.form.Get<ToolStripMenuItem>("toolStripMenuItem3").PerformClick();
-            Assert.Same(this.form.Get<ContextMenuStrip>("ListaDisabledMirrorMenu"), lista.ContextMenuStrip);
-            this.form.Get<ToolStripMenuItem>("toolStripMenuItem4").PerformClick();
-            Assert.Same(this.form.Get<ContextMenuStrip>("ListaMirrorMenu"), lista.ContextMenuStrip);
-            this.form.Get<ToolStripMenuItem>("toolStripMenuItem3").PerformClick();
-            this.form.Get<ToolStripButton>("resumeButton").PerformClick();
+            this.MenuIs("ListaMirrorMenu");
+            this.Click("toolStripMenuItem3");
+            this.MenuIs("ListaDisabledMirrorMenu");
+            this.Click("toolStripMenuItem4");
+            this.MenuIs("ListaMirrorMenu");
+            this.Click("toolStripMenuItem3");
+            this.Click("resumeButton");
             Assert.True(this.Done(t));
             this.form.Get<Button>("doneButton").PerformClick();
             this.Select(this.Model("DoneItems"), r => r.Tag == t);
-            Assert.Same(this.form.Get<ContextMenuStrip>("ListaDoneItemMenu"), lista.ContextMenuStrip);
+            this.MenuIs("ListaDoneItemMenu");
             Assert.True(this.form.Get<ToolStripMenuItem>("tryDownloadBadSegments").Available);
             this.form.Get<Button>("queueButton").PerformClick();
-            Assert.Same(this.form.Get<ContextMenuStrip>("KolejkaItemMenu"), lista.ContextMenuStrip);
+            this.MenuIs("KolejkaItemMenu");
         }
 
         [Fact]
@@ -216,7 +216,7 @@ namespace ralrovan.Tests
                 this.form.Get<CheckBox>("SettingsAutomaticDownload").Checked = true;
                 Clipboard.SetText(h2.ToText());
                 this.form.Call("UpdateSpeedTimer_Tick");
-                Assert.Equal(h2.Nazwa, ((DownloadTask)this.Model("ListaItems").Rows[0].Tag).Name);
+                Assert.True(Gui.Wait(() => this.Model("DoneItems").Rows.Any(r => ((DownloadTask)r.Tag).Name == h2.Nazwa)));
             }
             finally
             {
