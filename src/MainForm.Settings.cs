@@ -218,6 +218,7 @@ namespace ralrovan
                 {
                     this.startHashcodes.Add(tekst);
                     this.Log("Hashcode z argumentu uruchomienia: " + (arg.Length > 60 ? arg.Substring(0, 60) + "…" : arg));
+                    this.AddDownload(tekst);
                 }
             }
         }
@@ -367,6 +368,7 @@ namespace ralrovan
 
         private void Main_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
+            this.StopDownloads();
             this.SaveSettings();
             this.trayIcon.Visible = false;
         }
