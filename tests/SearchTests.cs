@@ -95,14 +95,15 @@ namespace ralrovan.Tests
         {
             using (MainForm form = Open("f1"))
             {
+                form.Get<CheckBox>("SettingsNotifyAddDL").Checked = form.Get<CheckBox>("SettingsNotifyDownloaded").Checked = false;
                 Search(form, "film");
                 Select(form, "Film z wakacji");
                 form.Get<ToolStripMenuItem>("SearchDownloadFile").PerformClick();
-                TableModel downloads = form.Get<TableModel>("ListaItems");
-                Assert.True(Gui.Wait(() => downloads.Rows.Count == 1));
-                var task = (DownloadTask)downloads.Rows[0].Tag;
+                TableModel done = form.Get<TableModel>("DoneItems");
+                Assert.True(Gui.Wait(() => done.Rows.Count == 1));
+                var task = (DownloadTask)done.Rows[0].Tag;
                 Assert.Equal("film.avi", task.Hashcode.Nazwa);
-                Assert.True(Gui.Wait(() => task.State == TaskState.Zakonczone));
+                Assert.Equal(TaskState.Zakonczone, task.State);
                 Assert.Equal(this.data, File.ReadAllBytes(task.FilePath));
                 File.Delete(task.FilePath);
             }
