@@ -16,20 +16,6 @@ namespace ralrovan
         /// <summary>The forum whose topics SearchItems shows.</summary>
         private string forumWynikow;
 
-        /// <summary>The forum lists (search settings page and search view) from serwery.txt.</summary>
-        internal void FillForums()
-        {
-            foreach (ComboBox lista in new ComboBox[] { this.SettingsSearchForum, this.comboBox1 })
-            {
-                lista.Items.Clear();
-                foreach (ForumInfo forum in Servers.Current.Forums)
-                {
-                    lista.Items.Add(forum.Name);
-                }
-                lista.SelectedIndex = lista.Items.Count > 0 ? 0 : -1;
-            }
-        }
-
         /// <summary>Search view: Enter or a double click on a topic downloads it.</summary>
         internal void Search_CellDoubleClick()
         {

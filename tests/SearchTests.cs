@@ -44,7 +44,6 @@ namespace ralrovan.Tests
         private static MainForm Open(string haslo)
         {
             MainForm form = Gui.Open();
-            form.FillForums();
             form.Get<Button>("button7").PerformClick();
             form.Get<TextBox>("SettingsSearchLogin").Text = "ewa";
             form.Get<TextBox>("SettingsSearchHaslo").Text = haslo;
