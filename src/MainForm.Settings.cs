@@ -264,6 +264,7 @@ namespace ralrovan
             this.SettingsLanguage.SelectedItem2 = Jezyki.Polski;
             this.MakeColumns();
             this.LoadSettings();
+            this.SettingsSearchForum_SelectedIndexChanged(this, e);
             this.SettingsDownloadSpeedLimit_CheckedChanged(this, e);
             this.SettingsUploadSpeedLimit_CheckedChanged(this, e);
             this.SettingsDownloadFinishedAction_CheckedChanged(this, e);
