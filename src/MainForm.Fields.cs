@@ -16,6 +16,7 @@ namespace ralrovan
         {
             if (disposing && (this.components != null))
             {
+                this.trayIcon.Visible = false;
                 this.components.Dispose();
             }
             base.Dispose(disposing);

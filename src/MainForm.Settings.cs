@@ -157,10 +157,18 @@ namespace ralrovan
                     this.Log("Błędne ustawienie " + c.Name + "=" + v + " pominięte");
                 }
             }
-            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            this.ApplyTransferSettings();
         }
 
-        /// <summary>Controls into the settings, the settings into ustawienia.ini, then applied: the proxy and the registry keys.</summary>
+        /// <summary>The proxy and the speed limits into the transfer code.</summary>
+        private void ApplyTransferSettings()
+        {
+            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            SpeedLimit.DownloadKBs = this.SettingsDownloadSpeedLimit.Checked ? (int)this.SettingsDownloadSpeedLimitValue.Value : 0;
+            SpeedLimit.UploadKBs = this.SettingsUploadSpeedLimit.Checked ? (int)this.SettingsUploadSpeedLimitValue.Value : 0;
+        }
+
+        /// <summary>Controls into the settings, the settings into ustawienia.ini, then applied: the proxy, the speed limits and the registry keys.</summary>
         private void SaveSettings()
         {
             foreach (Control c in this.KeptControls(this))
@@ -169,7 +177,7 @@ namespace ralrovan
                 if (v != null) this.ustawienia[c.Name] = v;
             }
             Jezyki.Zapisz(SettingsFile, this.ustawienia);
-            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            this.ApplyTransferSettings();
             string program = "\"" + Path.Combine(AppPaths.ProgramFolder, "ralrovan.exe") + "\"";
             using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey))
             {
@@ -422,11 +430,13 @@ namespace ralrovan
         private void SettingsDownloadSpeedLimit_CheckedChanged(object sender, System.EventArgs e)
         {
             this.SettingsDownloadSpeedLimitValue.Enabled = this.SettingsDownloadSpeedLimit.Checked;
+            this.ApplyTransferSettings();
         }
 
         private void SettingsUploadSpeedLimit_CheckedChanged(object sender, System.EventArgs e)
         {
             this.SettingsUploadSpeedLimitValue.Enabled = this.SettingsUploadSpeedLimit.Checked;
+            this.ApplyTransferSettings();
         }
 
         private void SettingsDownloadFinishedAction_CheckedChanged(object sender, System.EventArgs e)

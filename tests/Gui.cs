@@ -31,6 +31,8 @@ namespace ralrovan.Tests
             form.Show();
             Application.DoEvents();
             Messages.Clear();
+            form.Get<CheckBox>("SettingsDownloadSpeedLimit").Checked = false;
+            form.Get<CheckBox>("SettingsUploadSpeedLimit").Checked = false;
             return form;
         }
 
