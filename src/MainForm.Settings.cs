@@ -157,10 +157,18 @@ namespace ralrovan
                     this.Log("Błędne ustawienie " + c.Name + "=" + v + " pominięte");
                 }
             }
-            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            this.ApplyTransferSettings();
         }
 
-        /// <summary>Controls into the settings, the settings into ustawienia.ini, then applied: the proxy and the registry keys.</summary>
+        /// <summary>The proxy and the speed limits into the transfer code.</summary>
+        private void ApplyTransferSettings()
+        {
+            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            SpeedLimit.DownloadKBs = this.SettingsDownloadSpeedLimit.Checked ? (int)this.SettingsDownloadSpeedLimitValue.Value : 0;
+            SpeedLimit.UploadKBs = this.SettingsUploadSpeedLimit.Checked ? (int)this.SettingsUploadSpeedLimitValue.Value : 0;
+        }
+
+        /// <summary>Controls into the settings, the settings into ustawienia.ini, then applied: the proxy, the speed limits and the registry keys.</summary>
         private void SaveSettings()
         {
             foreach (Control c in this.KeptControls(this))
@@ -170,7 +178,7 @@ namespace ralrovan
             }
             this.StoreSchemes();
             Jezyki.Zapisz(SettingsFile, this.ustawienia);
-            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            this.ApplyTransferSettings();
             string program = "\"" + Path.Combine(AppPaths.ProgramFolder, "ralrovan.exe") + "\"";
             using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey))
             {
@@ -219,6 +227,7 @@ namespace ralrovan
                 {
                     this.startHashcodes.Add(tekst);
                     this.Log("Hashcode z argumentu uruchomienia: " + (arg.Length > 60 ? arg.Substring(0, 60) + "…" : arg));
+                    this.AddDownload(tekst);
                 }
             }
         }
@@ -267,6 +276,7 @@ namespace ralrovan
             this.LoadSettings();
             this.LoadSchemes();
             this.LoadUploaded();
+            this.SettingsSearchForum_SelectedIndexChanged(this, e);
             this.SettingsDownloadSpeedLimit_CheckedChanged(this, e);
             this.SettingsUploadSpeedLimit_CheckedChanged(this, e);
             this.SettingsDownloadFinishedAction_CheckedChanged(this, e);
@@ -370,6 +380,7 @@ namespace ralrovan
 
         private void Main_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
+            this.StopDownloads();
             this.SaveSettings();
             this.trayIcon.Visible = false;
         }
@@ -422,11 +433,13 @@ namespace ralrovan
         private void SettingsDownloadSpeedLimit_CheckedChanged(object sender, System.EventArgs e)
         {
             this.SettingsDownloadSpeedLimitValue.Enabled = this.SettingsDownloadSpeedLimit.Checked;
+            this.ApplyTransferSettings();
         }
 
         private void SettingsUploadSpeedLimit_CheckedChanged(object sender, System.EventArgs e)
         {
             this.SettingsUploadSpeedLimitValue.Enabled = this.SettingsUploadSpeedLimit.Checked;
+            this.ApplyTransferSettings();
         }
 
         private void SettingsDownloadFinishedAction_CheckedChanged(object sender, System.EventArgs e)

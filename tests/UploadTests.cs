@@ -26,16 +26,9 @@ namespace ralrovan.Tests
 
         public override void Dispose()
         {
-            Close(this.form);
+            this.form.Dispose();
             AccountBase.FilePath = null;
             base.Dispose();
-        }
-
-        private static void Close(MainForm f)
-        {
-            // Mono's NotifyIcon(IContainer) does not join the container: undisposed, its finalizer closes the balloon after X is gone
-            f.Get<NotifyIcon>("trayIcon").Dispose();
-            f.Dispose();
         }
 
         private TableModel Items(string name) => this.form.Get<TableModel>(name);
@@ -160,7 +153,7 @@ namespace ralrovan.Tests
             Assert.Equal("3 x localhost", again.UploadSchemes.Single().Entries.Single());
             Assert.Equal("pomoc", again.HelpSchemes.Single().Name);
             Assert.Equal("duże", again.Get<TextBox>("SettingsUploadSchemeName").Text);
-            Close(again);
+            again.Dispose();
             this.form.Call("SettingsUploadSchemesDel_Click");
             Assert.Empty(this.form.UploadSchemes);
             Assert.Empty(wpisy.Items);
