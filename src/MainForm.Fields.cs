@@ -16,7 +16,7 @@ namespace ralrovan
         {
             if (disposing && (this.components != null))
             {
-                this.trayIcon.Visible = false;
+                this.trayIcon.Dispose();
                 this.components.Dispose();
             }
             base.Dispose(disposing);
