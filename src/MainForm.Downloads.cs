@@ -97,10 +97,7 @@ namespace ralrovan
             DownloadTask zadanie = new DownloadTask(hashcode, this.DownloadFolder);
             zadanie.Log = this.Log;
             zadanie.Finished += this.DownloadFinished;
-            if (this.SettingsNotifyAddDL.Checked)
-            {
-                this.trayIcon.ShowBalloonTip(3000, "ralrovan", "Dodano do pobierania: " + zadanie.Name, ToolTipIcon.Info);
-            }
+            this.Balloon(this.SettingsNotifyAddDL, "Dodano do pobierania: " + zadanie.Name);
             return zadanie;
         }
 
@@ -186,10 +183,7 @@ namespace ralrovan
             wiersz.Tag = zadanie;
             this.DoneItems.Rows.Add(wiersz);
             this.Log(zadanie.Name + ": " + zadanie.Status + (zadanie.BadSegments.Count > 0 ? ", uszkodzone segmenty: " + string.Join(", ", zadanie.BadSegments) : ""));
-            if (this.SettingsNotifyDownloaded.Checked)
-            {
-                this.trayIcon.ShowBalloonTip(3000, "ralrovan", "Pobrano: " + zadanie.Name + " (" + zadanie.Status + ")", ToolTipIcon.Info);
-            }
+            this.Balloon(this.SettingsNotifyDownloaded, "Pobrano: " + zadanie.Name + " (" + zadanie.Status + ")");
             this.TaskFinished(false);
             if (this.QueueItems.Rows.Count > 0)
             {

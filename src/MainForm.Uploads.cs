@@ -250,12 +250,8 @@ namespace ralrovan
             return o;
         }
 
-        private static string UploadSize(long bajty)
-        {
-            return bajty >= 1048576 ? (bajty / 1048576.0).ToString("0.00") + " MB" : (bajty / 1024.0).ToString("0.0") + " KB";
-        }
-
-        private void UploadBalloon(CheckBox ustawienie, string tekst)
+        /// <summary>A tray balloon when its notification setting is ticked.</summary>
+        private void Balloon(CheckBox ustawienie, string tekst)
         {
             if (ustawienie.Checked)
             {
@@ -269,14 +265,14 @@ namespace ralrovan
             List<string> pliki = files.Where(File.Exists).ToList();
             foreach (string plik in pliki)
             {
-                Row w = new Row(new string[] { Path.GetFileName(plik), UploadSize(new FileInfo(plik).Length) });
+                Row w = new Row(new string[] { Path.GetFileName(plik), SizeText(new FileInfo(plik).Length) });
                 w.Tag = plik;
                 this.UploadQueueItems.Rows.Add(w);
                 this.Log("Dodano do kolejki wysyłania: " + plik);
             }
             if (pliki.Count > 0)
             {
-                this.UploadBalloon(this.SettingsNotifyAddUPL, "Dodano do wysyłania: " + string.Join(", ", pliki.Select(Path.GetFileName)));
+                this.Balloon(this.SettingsNotifyAddUPL, "Dodano do wysyłania: " + string.Join(", ", pliki.Select(Path.GetFileName)));
                 this.NextUpload();
             }
         }
@@ -304,7 +300,7 @@ namespace ralrovan
                     // the window is gone
                 }
             };
-            Row w = new Row(new Cell[] { new Cell(t.Name), new Cell(UploadSize(t.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
+            Row w = new Row(new Cell[] { new Cell(t.Name), new Cell(SizeText(t.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
             w.Tag = t;
             this.UploadItems.Rows.Add(w);
             t.Start();
@@ -321,7 +317,7 @@ namespace ralrovan
                 this.ShowUploaded(w, t.Hashcode, t.HashcodeFile);
                 this.UploadedItems.Rows.Add(w);
                 this.Log("Wysłano " + t.Name);
-                this.UploadBalloon(this.SettingsNotifyUploaded, "Wysłano: " + t.Name);
+                this.Balloon(this.SettingsNotifyUploaded, "Wysłano: " + t.Name);
             }
             else
             {
@@ -340,7 +336,7 @@ namespace ralrovan
                 UploadTask t = (UploadTask)w.Tag;
                 double predkosc = t.Running ? t.Speed : 0;
                 suma += predkosc;
-                w.Cells[2].Text = UploadSize(t.Done);
+                w.Cells[2].Text = SizeText(t.Done);
                 w.Cells[3].Data = t.Progress;
                 w.Cells[4].Text = t.Running ? predkosc.ToString("0.0") + " KB/s" : "";
                 w.Cells[5].Text = t.Status;
@@ -351,7 +347,7 @@ namespace ralrovan
         private void ShowUploaded(Row w, Hashcode h, string plik)
         {
             w.Cells[0].Text = h.Nazwa;
-            w.Cells[1].Text = UploadSize(h.Rozmiar);
+            w.Cells[1].Text = SizeText(h.Rozmiar);
             w.Cells[2].Text = h.SegmentCount.ToString();
             w.Cells[3].Text = File.GetLastWriteTime(plik).ToString("yyyy-MM-dd HH:mm");
             w.Tag = plik;
@@ -570,7 +566,7 @@ namespace ralrovan
             {
                 UploadTask t = (UploadTask)w.Tag;
                 this.ShowText("Właściwości: " + t.Name, string.Format("Plik: {0}\r\nRozmiar: {1} ({2} B)\r\nWysłano: {3} ({4}%)\r\nStatus: {5}\r\nHashcode: {6}",
-                    t.FilePath, UploadSize(t.Size), t.Size, UploadSize(t.Done), t.Progress, t.Status, t.HashcodeFile));
+                    t.FilePath, SizeText(t.Size), t.Size, SizeText(t.Done), t.Progress, t.Status, t.HashcodeFile));
             }
             else if (this.widok == Widok.KolejkaWysylania)
             {

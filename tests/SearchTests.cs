@@ -77,10 +77,11 @@ namespace ralrovan.Tests
                 var ustawienia = form.Get<Dictionary<string, string>>("ustawienia");
                 Assert.Equal("f1", Crypto.Unprotect(ustawienia["forum.p2m.com.pl.haslo"]));
                 Assert.DoesNotContain("f1", ustawienia.Values);
-                form.Get<TextBox>("SettingsSearchHaslo").Text = "";
-                form.Call("SettingsSearchForum_SelectedIndexChanged");
+                form.Close();
+            }
+            using (MainForm form = Gui.Open(false))
+            {
                 Assert.Equal("f1", form.Get<TextBox>("SettingsSearchHaslo").Text);
-
                 Row[] rows = Search(form, "wakacji");
                 Assert.Equal(new[] { "Film z wakacji", "Zdjęcia z wakacji" }, rows.Select(r => r.Cells[0].Text));
                 Assert.Equal("ewa", rows[0].Cells[1].Text);
