@@ -10,31 +10,23 @@ using Xunit;
 namespace ralrovan.Tests
 {
     /// <summary>Upload, download, mirrors, schemes and limits against the stand-in server started in-process.</summary>
-    public class TransferTests : IDisposable
+    public class TransferTests : StandIn
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "ralrovan-" + Guid.NewGuid().ToString("N"));
-        private readonly HostServer.Server server;
         private readonly Account ala = new Account("ala", "a1", "localhost"), bob = new Account("bob", "b1", "localhost");
         private readonly List<string> log = new List<string>();
 
         public TransferTests()
         {
-            this.server = new HostServer.Server(Path.Combine(this.folder, "serwer"), 0, 0, 0);
-            this.server.Start();
             this.server.AddAccount("ala", "a1", "localhost");
             this.server.AddAccount("bob", "b1", "localhost");
-            string path = Path.Combine(this.folder, "serwery.txt");
-            File.WriteAllText(path, $"host;localhost;127.0.0.1:{this.server.SmtpPort};127.0.0.1:{this.server.Pop3Port};http://127.0.0.1:{this.server.HttpPort}/");
-            Servers.Current = Servers.Load(path);
-            AccountBase.FilePath = Path.Combine(this.folder, "konta.txt");
+            AccountBase.FilePath = Path.Combine(this.folder, "baza.txt");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             SpeedLimit.DownloadKBs = SpeedLimit.UploadKBs = 0;
             AccountBase.FilePath = null;
-            this.server.Stop();
-            Directory.Delete(this.folder, true);
+            base.Dispose();
         }
 
         [Fact]
