@@ -313,6 +313,8 @@ namespace ralrovan
             if (t.State == TaskState.Zakonczone)
             {
                 this.UploadItems.Rows.Remove(this.UploadItems.Rows.FirstOrDefault(w => w.Tag == t));
+                // a file of the same name sent again rewrote the same .hashcode: its old row goes
+                this.UploadedItems.Rows.Remove(this.UploadedItems.Rows.FirstOrDefault(w => (string)w.Tag == t.HashcodeFile));
                 Row w = new Row(new string[] { "", "", "", "" });
                 this.ShowUploaded(w, t.Hashcode, t.HashcodeFile);
                 this.UploadedItems.Rows.Add(w);

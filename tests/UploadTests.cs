@@ -175,12 +175,14 @@ namespace ralrovan.Tests
         }
 
         [Fact]
-        public void ForwardFromUploadedAddsAMirrorToTheSavedHashcode()
+        public void SentAgainOnceInUploadedAndForwardAddsAMirrorToTheSavedHashcode()
         {
             this.Account("jan", "tajne");
             this.Scheme(true, "pomoc", "1");
             this.form.Call("SettingsUploadSchemeHelpSetAsDefault_Click");
-            this.form.AddUploads(new[] { this.File("c.bin", 5000) });
+            string c = this.File("c.bin", 5000);
+            this.form.AddUploads(new[] { c, c });
+            Assert.True(Gui.Wait(() => this.Items("UploadQueueItems").Rows.Count + this.Items("UploadItems").Rows.Count == 0, 60));
             this.Uploaded(1);
             this.form.Get<Button>("uploadedButton").PerformClick();
             this.Items("UploadedItems").Selections.SelectCell(0, 0);
