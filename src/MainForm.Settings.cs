@@ -99,7 +99,10 @@ namespace ralrovan
             {
                 case CheckBox k: return k.Checked ? "1" : "0";
                 case RadioButton r: return r.Checked ? "1" : "0";
-                case NumericUpDown n: return n.Value.ToString(CultureInfo.InvariantCulture);
+                case NumericUpDown n:
+                    // Mono keeps a typed number out of Value until Tab or Enter; a click elsewhere must not lose it.
+                    typeof(UpDownBase).GetMethod("ValidateEditText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(n, null);
+                    return n.Value.ToString(CultureInfo.InvariantCulture);
                 case TrackBar t: return t.Value.ToString(CultureInfo.InvariantCulture);
                 case ListBox l: return string.Join("\n", l.Items.Cast<object>());
                 case Table t: return string.Join("\n", t.TableModel.Rows.Select(w => string.Join(":", w.Cells.Select(k => k.Text))));

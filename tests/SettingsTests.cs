@@ -35,7 +35,7 @@ namespace ralrovan.Tests
             form.Get<CheckBox>("SettingsNotifyAddDL").Checked = true;
             form.Get<RadioButton>("SettingsUploadMethodHTTP").Checked = true;
             form.Get<TextBox>("SettingsComment").Text = "dwie linie\nC:\\nowy";
-            form.Get<NumericUpDown>("SettingsWaitBeforeUpload").Value = 12;
+            form.Get<NumericUpDown>("SettingsWaitBeforeUpload").Controls[1].Text = "12"; // typed, then the window closed
             form.Get<ComboBox>("SettingsDownloadFinishedFlag").SelectedIndex = 2;
             form.Get<ComboBoxEx>("SettingsLanguage").SelectedItem2 = "English";
             form.Get<TrackBar>("SettingsSegmentSize").Value = 3;
