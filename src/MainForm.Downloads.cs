@@ -403,9 +403,11 @@ namespace ralrovan
             this.UpdateUploads();
             List<TaskState> stany = new TableModel[] { this.ListaItems, this.DoneItems, this.UploadItems, this.UploadedItems }.SelectMany(m => m.Rows).Select(r => r.Tag).OfType<TransferTask>().Select(t => t.State).ToList();
             int kolejka = this.QueueItems.Rows.Count + this.UploadQueueItems.Rows.Count;
-            this.label1.Text = string.Format("Wszystkich zadań: {0}        Aktywnych: {1}        W kolejce: {2}        Wstrzymanych: {3}        Zakończonych: {4}        Zatrzymanych: {5}",
-                stany.Count + kolejka, stany.Count(s => s == TaskState.Aktywne), kolejka, stany.Count(s => s == TaskState.Wstrzymane),
-                stany.Count(s => s == TaskState.Zakonczone || s == TaskState.ZakonczoneZBledami || s == TaskState.Blad), stany.Count(s => s == TaskState.Zatrzymane));
+            int[] liczby = { stany.Count + kolejka, stany.Count(s => s == TaskState.Aktywne), kolejka, stany.Count(s => s == TaskState.Wstrzymane),
+                stany.Count(s => s == TaskState.Zakonczone || s == TaskState.ZakonczoneZBledami || s == TaskState.Blad), stany.Count(s => s == TaskState.Zatrzymane) };
+            int n = 0;
+            // The counts go in place of the numbers, so the text keeps the window's language.
+            this.label1.Text = System.Text.RegularExpressions.Regex.Replace(this.label1.Text, @"\d+", m => n < liczby.Length ? liczby[n++].ToString() : m.Value);
             if (this.infoTS.Visible)
             {
                 this.infoTS_Opened(sender, e);
