@@ -16,12 +16,6 @@ namespace ralrovan
         /// <summary>The forum whose topics SearchItems shows.</summary>
         private string forumWynikow;
 
-        /// <summary>Search view: Enter or a double click on a topic downloads it.</summary>
-        internal void Search_CellDoubleClick()
-        {
-            this.SearchDownloadFile_Click(this, EventArgs.Empty);
-        }
-
         /// <summary>The forum's login ("login") or encrypted password ("haslo") kept in the settings.</summary>
         private string ForumValue(string forum, string pole)
         {

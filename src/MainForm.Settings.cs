@@ -20,9 +20,6 @@ namespace ralrovan
         /// (splitter, schemes, forum logins …) under keys of their own.</summary>
         private Dictionary<string, string> ustawienia = new Dictionary<string, string>();
 
-        /// <summary>Hashcode texts found in the start arguments (a .hashcode file's text, a hashcode: link's text).</summary>
-        private List<string> startHashcodes = new List<string>();
-
         /// <summary>The clipboard text the watch (SettingsSearchHashcode) has already seen; null while the watch is off.</summary>
         internal string SchowekWidziany;
 
@@ -228,7 +225,6 @@ namespace ralrovan
                 }
                 if (tekst != null)
                 {
-                    this.startHashcodes.Add(tekst);
                     this.Log("Hashcode z argumentu uruchomienia: " + (arg.Length > 60 ? arg.Substring(0, 60) + "…" : arg));
                     this.AddDownload(tekst);
                 }

@@ -242,13 +242,16 @@ namespace ralrovan.Tests
         public void StartArgumentsTakeAHashcodeFileAndADecodedHashcodeLink()
         {
             string plik = Path.Combine(Path.GetTempPath(), "ralrovan-test.hashcode");
-            File.WriteAllText(plik, "[hashcode]\nz pliku\n[/hashcode]");
+            File.WriteAllText(plik, HashcodeTests.Sample("").ToText());
+            Hashcode klip = HashcodeTests.Sample("");
+            klip.Nazwa = "klip.mp4";
+            string link = "hashcode:" + klip.ToText().Replace("[", "%5B").Replace("]", "%5D").Replace("\r", "%0D").Replace("\n", "%0A");
             MainForm form = Gui.Open();
             try
             {
                 typeof(MainForm).GetMethod("TakeArguments", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { new string[] { plik, "hashcode:%5Bhashcode%5D%0Aab+c%3D%0A%5B%2Fhashcode%5D", "notatki.txt" } });
-                Assert.Equal(new string[] { "[hashcode]\nz pliku\n[/hashcode]", "[hashcode]\nab+c=\n[/hashcode]" }, form.Get<List<string>>("startHashcodes"));
+                    .Invoke(form, new object[] { new string[] { plik, link, "notatki.txt" } });
+                Assert.Equal(new[] { "film.avi", "klip.mp4" }, form.Get<TableModel>("ListaItems").Rows.Select(r => r.Tag).OfType<DownloadTask>().Select(t => t.Name));
             }
             finally
             {
