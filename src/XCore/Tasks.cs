@@ -385,7 +385,7 @@ namespace ralrovan.XCore
         /// <summary>Number of the source's message in its mailbox, 0 when it is not there or the mailbox fails (logged).</summary>
         public int Find(Source src, Action<string> log)
         {
-            string key = src.Account.Address + "\n" + src.Haslo;
+            string key = Key(src);
             if (!this.subjects.TryGetValue(key, out var map))
             {
                 this.subjects[key] = map = new Dictionary<string, int>();
@@ -413,7 +413,7 @@ namespace ralrovan.XCore
         {
             int n = this.Find(src, log);
             if (n == 0) return null;
-            try { return Pop3Client.Attachment(this.pops[src.Account.Address + "\n" + src.Haslo].Retr(n)); }
+            try { return Pop3Client.Attachment(this.pops[Key(src)].Retr(n)); }
             catch (Exception ex)
             {
                 log?.Invoke(src.Account.Address + ": " + ex.Message);
@@ -425,5 +425,8 @@ namespace ralrovan.XCore
         {
             foreach (Pop3Client pop in this.pops.Values) pop.Dispose();
         }
+
+        /// <summary>One session per address and password.</summary>
+        private static string Key(Source src) => src.Account.Address + "\n" + src.Haslo;
     }
 }
