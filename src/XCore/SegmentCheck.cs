@@ -47,9 +47,7 @@ namespace ralrovan.XCore
                         continue;
                     }
                     Account acc = accounts[(seg - 1) % accounts.Count];
-                    var src = new Source { Mirror = mirror, Segment = seg, Login = acc.Login, Haslo = acc.Haslo, Host = acc.Host, Temat = Hashcode.NewSubject(seg) };
-                    UploadTask.Send(acc, src.Temat, hashcode.Nazwa + "." + seg.ToString("000"), data, http);
-                    copy.Sources.Add(src);
+                    copy.Sources.Add(UploadTask.Send(acc, mirror, seg, hashcode.Nazwa, data, http));
                     log?.Invoke("Segment " + seg + " → " + acc.Address);
                 }
             return copy;

@@ -321,11 +321,15 @@ namespace ralrovan.XCore
         protected override string[] Texts => new[] { "W kolejce", "Wysyłanie", "Wstrzymane", "Zatrzymane", "Wysłane", "Błąd", "Błąd" };
         protected override bool IsDownload => false;
 
-        /// <summary>One segment into the account's own mailbox, by HTTP upload or by SMTP.</summary>
-        internal static void Send(Account acc, string temat, string fileName, byte[] data, bool http)
+        /// <summary>Segment <paramref name="segment"/> of file <paramref name="name"/>, under a new subject, into the account's own
+        /// mailbox by HTTP upload or by SMTP; returns its source in mirror <paramref name="mirror"/>.</summary>
+        internal static Source Send(Account acc, int mirror, int segment, string name, byte[] data, bool http)
         {
-            if (http) Mail.UploadHttp(acc, temat, fileName, data);
-            else Mail.SendSmtp(acc, acc, temat, fileName, data);
+            var src = new Source { Mirror = mirror, Segment = segment, Login = acc.Login, Haslo = acc.Haslo, Host = acc.Host, Temat = Hashcode.NewSubject(segment) };
+            string fileName = name + "." + segment.ToString("000");
+            if (http) Mail.UploadHttp(acc, src.Temat, fileName, data);
+            else Mail.SendSmtp(acc, acc, src.Temat, fileName, data);
+            return src;
         }
 
         protected override TaskState Work()
@@ -359,10 +363,8 @@ namespace ralrovan.XCore
                     var data = new byte[SegmentLength(h, s)];
                     file.Position = (s - 1) * h.Segment;
                     for (int r = 0; r < data.Length;) r += file.Read(data, r, data.Length - r);
-                    var src = new Source { Mirror = 0, Segment = s, Login = this.account.Login, Haslo = this.account.Haslo, Host = this.account.Host, Temat = Hashcode.NewSubject(s) };
                     DateTime started = DateTime.UtcNow;
-                    Send(this.account, src.Temat, this.Name + "." + s.ToString("000"), data, this.options.Http);
-                    h.Sources.Add(src);
+                    h.Sources.Add(Send(this.account, 0, s, this.Name, data, this.options.Http));
                     this.Count(data.Length, started);
                 }
                 h.SetEditPassword(this.options.EditPassword);
