@@ -20,7 +20,7 @@ namespace ralrovan.XCore
             var enc = new UTF8Encoding(false);
             this.reader = new StreamReader(this.tcp.GetStream(), enc);
             this.writer = new StreamWriter(this.tcp.GetStream(), enc) { NewLine = "\r\n", AutoFlush = true };
-            this.Check(this.reader.ReadLine());
+            this.Check();
         }
 
         public void Login(Account acc)
@@ -121,27 +121,26 @@ namespace ralrovan.XCore
             return i < 0 ? int.MaxValue : i;
         }
 
-        private string Command(string line)
+        private void Command(string line)
         {
             this.writer.WriteLine(line);
-            return this.Check(this.reader.ReadLine());
+            this.Check();
         }
 
-        private string Check(string answer)
+        private string Line() => this.reader.ReadLine() ?? throw new IOException("Serwer POP3 zamknął połączenie");
+
+        /// <summary>Reads the next answer line; one other than +OK throws.</summary>
+        private void Check()
         {
-            if (answer == null) throw new IOException("Serwer POP3 zamknął połączenie");
+            string answer = this.Line();
             if (!answer.StartsWith("+OK")) throw new IOException(answer.StartsWith("-ERR") ? answer.Substring(4).Trim() : answer);
-            return answer;
         }
 
         private IEnumerable<string> ReadLines()
         {
             var lines = new List<string>();
-            for (string line = this.reader.ReadLine(); line != "."; line = this.reader.ReadLine())
-            {
-                if (line == null) throw new IOException("Serwer POP3 zamknął połączenie");
+            for (string line = this.Line(); line != "."; line = this.Line())
                 lines.Add(line.StartsWith("..") ? line.Substring(1) : line);
-            }
             return lines;
         }
     }
