@@ -74,8 +74,10 @@ namespace ralrovan.XCore
         /// <summary>A header's value (unfolded, encoded words decoded), null when missing.</summary>
         public static string Header(string message, string name)
         {
-            var m = Regex.Match(message.Replace("\r", ""), "^" + Regex.Escape(name) + @":[ \t]*(.*(?:\n[ \t].*)*)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-            if (!m.Success || m.Index > HeadEnd(message)) return null;
+            string text = message.Replace("\r", "");
+            int headEnd = text.IndexOf("\n\n", StringComparison.Ordinal);
+            var m = Regex.Match(text, "^" + Regex.Escape(name) + @":[ \t]*(.*(?:\n[ \t].*)*)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+            if (!m.Success || (headEnd >= 0 && m.Index > headEnd)) return null;
             string value = Regex.Replace(m.Groups[1].Value, @"\n[ \t]+", " ");
             return Regex.Replace(value, @"=\?([^?]+)\?([BbQq])\?([^?]*)\?=\s*", w =>
             {
@@ -113,12 +115,6 @@ namespace ralrovan.XCore
                 else if (inHead) head += line + "\n";
             }
             return take ? Convert.FromBase64String(body.ToString()) : null;
-        }
-
-        private static int HeadEnd(string message)
-        {
-            int i = message.Replace("\r", "").IndexOf("\n\n", StringComparison.Ordinal);
-            return i < 0 ? int.MaxValue : i;
         }
 
         private void Command(string line)
