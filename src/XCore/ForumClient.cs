@@ -50,13 +50,13 @@ namespace ralrovan.XCore
         public string Post(string tytul, string tresc)
         {
             string text = Net.PostForm(this.forum.Url + "post", this.cookies, out int status, "tytul", tytul, "tresc", tresc);
-            return status == 200 ? text.Trim() : throw new WebException(text.Trim(), WebExceptionStatus.ProtocolError);
+            return status == 200 ? text.Trim() : throw Net.Refused(text);
         }
 
         private string Get(string path)
         {
             int status = Net.Request("GET", this.forum.Url + path, null, null, this.cookies, out string text);
-            return status == 200 ? text : throw new WebException(text.Trim(), WebExceptionStatus.ProtocolError);
+            return status == 200 ? text : throw Net.Refused(text);
         }
     }
 }

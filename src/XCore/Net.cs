@@ -52,6 +52,9 @@ namespace ralrovan.XCore
             }
         }
 
+        /// <summary>A refusal by the server, carrying its answer's text.</summary>
+        internal static WebException Refused(string text) => new WebException(text.Trim(), WebExceptionStatus.ProtocolError);
+
         internal static string PostForm(string url, CookieContainer cookies, out int status, params string[] pairs)
         {
             status = Request("POST", url, Encoding.UTF8.GetBytes(Form(pairs)), "application/x-www-form-urlencoded", cookies, out string text);
@@ -82,7 +85,7 @@ namespace ralrovan.XCore
             MailHost host = Servers.Current.Host(acc.Host);
             string url = host.HttpUrl + "upload?" + Net.Form("login", acc.Address, "haslo", acc.Haslo, "temat", temat, "plik", fileName);
             if (Net.Request("POST", url, data, "application/octet-stream", null, out string text) != 200)
-                throw new WebException(text.Trim(), WebExceptionStatus.ProtocolError);
+                throw Net.Refused(text);
         }
 
         /// <summary>Registers login@host with that password: true when made, false when the address exists (409);
@@ -91,7 +94,7 @@ namespace ralrovan.XCore
         {
             string text = Net.PostForm(host.HttpUrl + "register", null, out int status, "login", login + "@" + host.Name, "haslo", haslo);
             if (status == 409) return false;
-            if (status != 200) throw new WebException(text.Trim(), WebExceptionStatus.ProtocolError);
+            if (status != 200) throw Net.Refused(text);
             return true;
         }
     }
