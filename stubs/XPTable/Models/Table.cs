@@ -113,6 +113,12 @@ namespace XPTable.Models
             get { return Math.Max((this.ClientSize.Height - this.HeaderHeight) / this.RowHeight, 1); }
         }
 
+        /// <summary>The last row that can be scrolled to the top.</summary>
+        private int MaxTop
+        {
+            get { return Math.Max(this.RowCount - this.VisibleRows, 0); }
+        }
+
         public void BeginInit()
         {
             this.initializing = true;
@@ -150,7 +156,7 @@ namespace XPTable.Models
 
         private void UpdateScroll()
         {
-            int top = Math.Max(this.RowCount - this.VisibleRows, 0);
+            int top = this.MaxTop;
             this.vScroll.Visible = top > 0;
             this.vScroll.Maximum = Math.Max(this.RowCount - 1, 0);
             this.vScroll.LargeChange = this.VisibleRows;
@@ -269,8 +275,7 @@ namespace XPTable.Models
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            int top = Math.Max(this.RowCount - this.VisibleRows, 0);
-            this.vScroll.Value = Math.Max(0, Math.Min(top, this.vScroll.Value - e.Delta / 40));
+            this.vScroll.Value = Math.Max(0, Math.Min(this.MaxTop, this.vScroll.Value - e.Delta / 40));
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
