@@ -284,10 +284,11 @@ namespace XPTable.Models
         internal void Change(Action change)
         {
             Row[] old = this.SelectedItems;
-            int[] oldIndicies = this.SelectedIndicies;
+            int[] oldIndicies = old.Select(row => row.Index).ToArray();
             change();
-            if (!old.SequenceEqual(this.SelectedItems))
-                this.owner.OnSelectionChanged(new SelectionEventArgs(oldIndicies, this.SelectedIndicies));
+            Row[] now = this.SelectedItems;
+            if (!old.SequenceEqual(now))
+                this.owner.OnSelectionChanged(new SelectionEventArgs(oldIndicies, now.Select(row => row.Index).ToArray()));
         }
     }
 
