@@ -41,12 +41,13 @@ namespace HostServer
             int q = start[1].IndexOf('?');
             string sciezka = q < 0 ? start[1] : start[1].Substring(0, q);
             var p = HttpUtility.ParseQueryString(q < 0 ? "" : start[1].Substring(q + 1));
+            byte[] bajty = Latin1.GetBytes(cialo);
             if (sciezka != "/upload")
-                p.Add(HttpUtility.ParseQueryString(Encoding.UTF8.GetString(Latin1.GetBytes(cialo))));
+                p.Add(HttpUtility.ParseQueryString(Encoding.UTF8.GetString(bajty)));
             string uzytkownik = null;
             if (sesja != null)
                 this.Wczytaj(this.Plik("forum", "sesje.txt")).TryGetValue(sesja, out uzytkownik);
-            var (kod, tekst) = this.Odpowiedz(start[0] + " " + sciezka, p, Latin1.GetBytes(cialo), uzytkownik, ref ciastko);
+            var (kod, tekst) = this.Odpowiedz(start[0] + " " + sciezka, p, bajty, uzytkownik, ref ciastko);
             byte[] b = Encoding.UTF8.GetBytes(tekst);
             w.Write("HTTP/1.1 " + kod + " " + (kod == 200 ? "OK" : kod == 400 ? "Bad Request" : kod == 403 ? "Forbidden" : kod == 404 ? "Not Found" : "Conflict") +
                 "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + b.Length + "\r\nConnection: close\r\n" +
