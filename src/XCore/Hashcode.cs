@@ -28,7 +28,7 @@ namespace ralrovan.XCore
         internal static Source Parse(string line)
         {
             string[] p = line.Split(';');
-            if (p.Length != 6) throw new InvalidDataException("Nieprawidłowy hashcode");
+            if (p.Length != 6) throw Hashcode.Damaged();
             return new Source { Mirror = int.Parse(p[0]), Segment = int.Parse(p[1]), Login = p[2], Haslo = p[3], Host = p[4], Temat = p[5] };
         }
     }
@@ -102,9 +102,9 @@ namespace ralrovan.XCore
                 string b64 = new string(block.Substring(Begin.Length, block.Length - Begin.Length - End.Length).Where(c => !char.IsWhiteSpace(c)).ToArray());
                 payload = Encoding.UTF8.GetString(Convert.FromBase64String(b64)).Replace("\r", "");
             }
-            catch (FormatException) { throw new InvalidDataException("Nieprawidłowy hashcode"); }
+            catch (FormatException) { throw Damaged(); }
             int split = payload.IndexOf("\n\n", StringComparison.Ordinal);
-            if (split < 0) throw new InvalidDataException("Nieprawidłowy hashcode");
+            if (split < 0) throw Damaged();
             var h = new Hashcode();
             var fields = new Dictionary<string, string>();
             foreach (string line in payload.Substring(0, split).Split('\n'))
@@ -131,7 +131,7 @@ namespace ralrovan.XCore
                 throw new UnauthorizedAccessException("Nieprawidłowe hasło pobierania");
             }
             try { h.Sources = ParseSources(sources); }
-            catch (FormatException) { throw new InvalidDataException("Nieprawidłowy hashcode"); }
+            catch (FormatException) { throw Damaged(); }
             return h;
         }
 
@@ -148,6 +148,9 @@ namespace ralrovan.XCore
         {
             if (askPassword != null) yield return askPassword();
         }
+
+        /// <summary>What a damaged block throws.</summary>
+        internal static InvalidDataException Damaged() => new InvalidDataException("Nieprawidłowy hashcode");
 
         private static List<Source> ParseSources(string text) =>
             text.Replace("\r", "").Split('\n').Where(l => l.Trim() != "").Select(Source.Parse).ToList();
