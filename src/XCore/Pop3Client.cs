@@ -20,7 +20,7 @@ namespace ralrovan.XCore
             var enc = new UTF8Encoding(false);
             this.reader = new StreamReader(this.tcp.GetStream(), enc);
             this.writer = new StreamWriter(this.tcp.GetStream(), enc) { NewLine = "\r\n", AutoFlush = true };
-            this.Check(this.reader.ReadLine());
+            this.Check();
         }
 
         public void Login(Account acc)
@@ -74,8 +74,10 @@ namespace ralrovan.XCore
         /// <summary>A header's value (unfolded, encoded words decoded), null when missing.</summary>
         public static string Header(string message, string name)
         {
-            var m = Regex.Match(message.Replace("\r", ""), "^" + Regex.Escape(name) + @":[ \t]*(.*(?:\n[ \t].*)*)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-            if (!m.Success || m.Index > HeadEnd(message)) return null;
+            string text = message.Replace("\r", "");
+            int headEnd = text.IndexOf("\n\n", StringComparison.Ordinal);
+            var m = Regex.Match(text, "^" + Regex.Escape(name) + @":[ \t]*(.*(?:\n[ \t].*)*)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+            if (!m.Success || (headEnd >= 0 && m.Index > headEnd)) return null;
             string value = Regex.Replace(m.Groups[1].Value, @"\n[ \t]+", " ");
             return Regex.Replace(value, @"=\?([^?]+)\?([BbQq])\?([^?]*)\?=\s*", w =>
             {
@@ -115,33 +117,26 @@ namespace ralrovan.XCore
             return take ? Convert.FromBase64String(body.ToString()) : null;
         }
 
-        private static int HeadEnd(string message)
-        {
-            int i = message.Replace("\r", "").IndexOf("\n\n", StringComparison.Ordinal);
-            return i < 0 ? int.MaxValue : i;
-        }
-
-        private string Command(string line)
+        private void Command(string line)
         {
             this.writer.WriteLine(line);
-            return this.Check(this.reader.ReadLine());
+            this.Check();
         }
 
-        private string Check(string answer)
+        private string Line() => this.reader.ReadLine() ?? throw new IOException("Serwer POP3 zamknął połączenie");
+
+        /// <summary>Reads the next answer line; one other than +OK throws.</summary>
+        private void Check()
         {
-            if (answer == null) throw new IOException("Serwer POP3 zamknął połączenie");
+            string answer = this.Line();
             if (!answer.StartsWith("+OK")) throw new IOException(answer.StartsWith("-ERR") ? answer.Substring(4).Trim() : answer);
-            return answer;
         }
 
         private IEnumerable<string> ReadLines()
         {
             var lines = new List<string>();
-            for (string line = this.reader.ReadLine(); line != "."; line = this.reader.ReadLine())
-            {
-                if (line == null) throw new IOException("Serwer POP3 zamknął połączenie");
+            for (string line = this.Line(); line != "."; line = this.Line())
                 lines.Add(line.StartsWith("..") ? line.Substring(1) : line);
-            }
             return lines;
         }
     }
