@@ -121,6 +121,12 @@ namespace ralrovan
             return okno;
         }
 
+        /// <summary>The settings pages, shown one at a time over Lista's place.</summary>
+        private Panel[] SettingsPages
+        {
+            get { return new Panel[] { this.SettingsPanel, this.UploadSettingsPanel, this.SettingsSearchPanel, this.SettingsTemplatesPanel }; }
+        }
+
         private void MakeColumns()
         {
             this.AddColumns(this.ListaColumns, "Nazwa", 230, "Rozmiar", 80, "Pobrano", 80, "#Postęp", 120, "Prędkość", 80, "Status", 140);
@@ -154,7 +160,7 @@ namespace ralrovan
             {
                 t.Visible = t == pasek;
             }
-            foreach (Panel p in new Panel[] { this.SettingsPanel, this.UploadSettingsPanel, this.SettingsSearchPanel, this.SettingsTemplatesPanel })
+            foreach (Panel p in this.SettingsPages)
             {
                 p.Visible = false;
             }
@@ -259,7 +265,7 @@ namespace ralrovan
             this.splitContainer1.Bounds = obszar;
             this.LogBox.Bounds = obszar;
             this.pictureBox4.Bounds = obszar;
-            foreach (Panel p in new Panel[] { this.SettingsPanel, this.UploadSettingsPanel, this.SettingsSearchPanel, this.SettingsTemplatesPanel })
+            foreach (Panel p in this.SettingsPages)
             {
                 p.Bounds = new Rectangle(obszar.X + 1, obszar.Y + 1, obszar.Width - 1, obszar.Height - 1);
             }
