@@ -76,6 +76,14 @@ namespace ralrovan
             return bajty >= 1048576 ? (bajty / 1048576.0).ToString("0.00") + " MB" : bajty >= 1024 ? (bajty / 1024.0).ToString("0.0") + " KB" : bajty + " B";
         }
 
+        /// <summary>A running task's row in Pobieranie or Wysyłanie: name, size, done, progress, speed, status.</summary>
+        private static Row TaskRow(TransferTask zadanie)
+        {
+            Row wiersz = new Row(new Cell[] { new Cell(zadanie.Name), new Cell(SizeText(zadanie.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
+            wiersz.Tag = zadanie;
+            return wiersz;
+        }
+
         /// <summary>The task of a row: its Tag, or the task of a mirror row.</summary>
         private static DownloadTask TaskOf(Row wiersz)
         {
@@ -104,9 +112,7 @@ namespace ralrovan
         /// <summary>The task's row and a row for each of its mirrors under it, then the task started.</summary>
         private void StartDownload(DownloadTask zadanie)
         {
-            Row wiersz = new Row(new Cell[] { new Cell(zadanie.Name), new Cell(SizeText(zadanie.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
-            wiersz.Tag = zadanie;
-            this.ListaItems.Rows.Add(wiersz);
+            this.ListaItems.Rows.Add(TaskRow(zadanie));
             foreach (int mirror in zadanie.Mirrors)
             {
                 Row kopia = new Row(new string[] { "" });

@@ -300,9 +300,7 @@ namespace ralrovan
                     // the window is gone
                 }
             };
-            Row w = new Row(new Cell[] { new Cell(t.Name), new Cell(SizeText(t.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
-            w.Tag = t;
-            this.UploadItems.Rows.Add(w);
+            this.UploadItems.Rows.Add(TaskRow(t));
             t.Start();
             this.UpdateUploads();
         }
