@@ -313,9 +313,7 @@ namespace ralrovan
                 this.UploadItems.Rows.Remove(this.UploadItems.Rows.FirstOrDefault(w => w.Tag == t));
                 // a file of the same name sent again rewrote the same .hashcode: its old row goes
                 this.UploadedItems.Rows.Remove(this.UploadedItems.Rows.FirstOrDefault(w => (string)w.Tag == t.HashcodeFile));
-                Row w = new Row(new string[] { "", "", "", "" });
-                this.ShowUploaded(w, t.Hashcode, t.HashcodeFile);
-                this.UploadedItems.Rows.Add(w);
+                this.AddUploaded(t.Hashcode, t.HashcodeFile);
                 this.Log("Wysłano " + t.Name);
                 this.Balloon(this.SettingsNotifyUploaded, "Wysłano: " + t.Name);
             }
@@ -353,6 +351,13 @@ namespace ralrovan
             w.Tag = plik;
         }
 
+        private void AddUploaded(Hashcode h, string plik)
+        {
+            Row w = new Row(new string[] { "", "", "", "" });
+            this.ShowUploaded(w, h, plik);
+            this.UploadedItems.Rows.Add(w);
+        }
+
         /// <summary>The "Wysłane" list read from the upload info folder (called at start).</summary>
         internal void LoadUploaded()
         {
@@ -371,9 +376,7 @@ namespace ralrovan
                 {
                     Hashcode h = Hashcode.Read(File.ReadAllText(plik), hasla, null);
                     if (h == null) throw new InvalidDataException("Nieprawidłowy hashcode");
-                    Row w = new Row(new string[] { "", "", "", "" });
-                    this.ShowUploaded(w, h, plik);
-                    this.UploadedItems.Rows.Add(w);
+                    this.AddUploaded(h, plik);
                 }
                 catch (Exception ex) when (ex is InvalidDataException || ex is UnauthorizedAccessException)
                 {
