@@ -11,6 +11,12 @@ namespace ralrovan
 {
     public partial class MainForm
     {
+        /// <summary>The download password list of the settings, in its order.</summary>
+        private List<string> DownloadPasswords()
+        {
+            return this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList();
+        }
+
         /// <summary>
         /// Reads the hashcode in a text: without a password, then the download password list, then the
         /// password asked for. No hashcode or a wrong password gives a message and null.
@@ -19,7 +25,7 @@ namespace ralrovan
         {
             try
             {
-                Hashcode hashcode = Hashcode.Read(tekst ?? "", this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList(),
+                Hashcode hashcode = Hashcode.Read(tekst ?? "", this.DownloadPasswords(),
                     () => this.AskText("Hasło pobierania", "Hashcode jest chroniony hasłem. Podaj hasło pobierania:", "", false));
                 if (hashcode == null)
                 {

@@ -368,7 +368,7 @@ namespace ralrovan
             this.Queue.DragDrop += this.Upload_DragDrop;
             this.UploadedItems.Rows.Clear();
             if (!Directory.Exists(this.UploadInfoFolder)) return;
-            List<string> hasla = this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList();
+            List<string> hasla = this.DownloadPasswords();
             hasla.Insert(0, this.SettingsDownloadPass.Text);
             foreach (string plik in Directory.GetFiles(this.UploadInfoFolder, "*.hashcode").OrderBy(File.GetLastWriteTime))
             {
