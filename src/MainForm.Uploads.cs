@@ -404,11 +404,17 @@ namespace ralrovan
             this.Lista.Invalidate();
         }
 
+        /// <summary>A Wysłane row's .hashcode file shown to read or copy.</summary>
+        private void ShowUploadedHashcode(Row w)
+        {
+            this.ShowText("Hashcode: " + w.Cells[0].Text, File.ReadAllText((string)w.Tag));
+        }
+
         private void showHashcodeTSButton_Click(object sender, System.EventArgs e)
         {
             foreach (Row w in this.SelectedUploaded().Take(1))
             {
-                this.ShowText("Hashcode: " + w.Cells[0].Text, File.ReadAllText((string)w.Tag));
+                this.ShowUploadedHashcode(w);
             }
         }
 
@@ -578,7 +584,7 @@ namespace ralrovan
             }
             else
             {
-                this.ShowText("Hashcode: " + w.Cells[0].Text, File.ReadAllText((string)w.Tag));
+                this.ShowUploadedHashcode(w);
             }
         }
 
