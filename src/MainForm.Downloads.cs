@@ -300,6 +300,16 @@ namespace ralrovan
             this.Otworz(zadanie != null ? Path.GetDirectoryName(zadanie.FilePath) : this.DownloadFolder);
         }
 
+        /// <summary>The segment check of the first selected item's hashcode.</summary>
+        private void CheckSelectedSegments(TableModel model)
+        {
+            DownloadTask zadanie = this.SelectedDownloads(model).FirstOrDefault();
+            if (zadanie != null)
+            {
+                this.CheckSegments(zadanie.Hashcode);
+            }
+        }
+
         private void Lista_CellDoubleClick(object sender, XPTable.Events.CellMouseEventArgs e)
         {
             if (this.IsUploadView())
@@ -448,11 +458,7 @@ namespace ralrovan
 
         private void checkSegmentsItemContextMenuStrip_Click(object sender, System.EventArgs e)
         {
-            DownloadTask zadanie = this.SelectedDownloads(this.ListaItems).FirstOrDefault();
-            if (zadanie != null)
-            {
-                this.CheckSegments(zadanie.Hashcode);
-            }
+            this.CheckSelectedSegments(this.ListaItems);
         }
 
         private void del_Click(object sender, System.EventArgs e)
@@ -486,11 +492,7 @@ namespace ralrovan
 
         private void kolejkaSprawdzSegmenty_Click(object sender, System.EventArgs e)
         {
-            DownloadTask zadanie = this.SelectedDownloads(this.QueueItems).FirstOrDefault();
-            if (zadanie != null)
-            {
-                this.CheckSegments(zadanie.Hashcode);
-            }
+            this.CheckSelectedSegments(this.QueueItems);
         }
 
         private void kolejkaWlasciwosci_Click(object sender, System.EventArgs e)
