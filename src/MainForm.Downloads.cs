@@ -203,19 +203,16 @@ namespace ralrovan
             }
         }
 
-        /// <summary>The selected download queue items (Lista in the queue view, else the Queue table: both show QueueItems) moved, removed or started.</summary>
+        /// <summary>"first", "up", "down", "last", "del", "start" on the selected queue items: of the upload queue in the upload views,
+        /// else of the download queue (Lista in the queue view, else the Queue table: both show QueueItems).</summary>
         private void QueueAction(string akcja)
         {
-            if (this.IsUploadView())
-            {
-                this.Upload_QueueAction(akcja);
-                return;
-            }
-            RowCollection wiersze = this.QueueItems.Rows;
-            List<Row> wybrane = this.QueueItems.Selections.SelectedItems.ToList();
+            TableModel model = this.IsUploadView() ? this.UploadQueueItems : this.QueueItems;
+            RowCollection wiersze = model.Rows;
+            List<Row> wybrane = model.Selections.SelectedItems.ToList();
             if (akcja == "start")
             {
-                wybrane.ForEach(this.StartQueued);
+                wybrane.ForEach(model == this.QueueItems ? (Action<Row>)this.StartQueued : this.StartQueuedUpload);
                 return;
             }
             if (akcja == "del" || akcja == "first" || akcja == "last")
@@ -241,7 +238,7 @@ namespace ralrovan
             }
             foreach (Row wiersz in wybrane.Where(w => w.Index >= 0))
             {
-                this.QueueItems.Selections.AddCell(wiersz.Index, 0);
+                model.Selections.AddCell(wiersz.Index, 0);
             }
         }
 

@@ -280,9 +280,13 @@ namespace ralrovan
         private void NextUpload()
         {
             if (this.UploadQueueItems.Rows.Count == 0 || this.UploadItems.Rows.Any(w => ((UploadTask)w.Tag).Running)) return;
-            Row glowa = this.UploadQueueItems.Rows[0];
-            this.UploadQueueItems.Rows.Remove(glowa);
-            this.StartUpload((string)glowa.Tag);
+            this.StartQueuedUpload(this.UploadQueueItems.Rows[0]);
+        }
+
+        private void StartQueuedUpload(Row wiersz)
+        {
+            this.UploadQueueItems.Rows.Remove(wiersz);
+            this.StartUpload((string)wiersz.Tag);
         }
 
         private void StartUpload(string plik)
@@ -523,50 +527,6 @@ namespace ralrovan
             this.UpdateUploads();
         }
 
-        /// <summary>"first", "up", "down", "last", "del", "start" on the selected upload-queue items.</summary>
-        internal void Upload_QueueAction(string action)
-        {
-            Row[] wybrane = this.UploadQueueItems.Selections.SelectedItems;
-            List<Row> wiersze = this.UploadQueueItems.Rows.ToList();
-            switch (action)
-            {
-                case "first":
-                    wiersze = wybrane.Concat(wiersze.Except(wybrane)).ToList();
-                    break;
-                case "last":
-                    wiersze = wiersze.Except(wybrane).Concat(wybrane).ToList();
-                    break;
-                case "up":
-                case "down":
-                    if (action == "down") wiersze.Reverse();
-                    for (int i = 1; i < wiersze.Count; i++)
-                    {
-                        if (wybrane.Contains(wiersze[i]) && !wybrane.Contains(wiersze[i - 1]))
-                        {
-                            Row w = wiersze[i];
-                            wiersze[i] = wiersze[i - 1];
-                            wiersze[i - 1] = w;
-                        }
-                    }
-                    if (action == "down") wiersze.Reverse();
-                    break;
-                case "del":
-                case "start":
-                    foreach (Row w in wybrane)
-                    {
-                        this.UploadQueueItems.Rows.Remove(w);
-                        if (action == "start") this.StartUpload((string)w.Tag);
-                    }
-                    return;
-            }
-            this.UploadQueueItems.Rows.Clear();
-            this.UploadQueueItems.Rows.AddRange(wiersze.ToArray());
-            foreach (Row w in wybrane)
-            {
-                this.UploadQueueItems.Selections.AddCell(w.Index, 0);
-            }
-        }
-
         /// <summary>Wysyłanie → properties, upload queue → start, Wysłane → the hashcode.</summary>
         internal void Upload_CellDoubleClick(XPTable.Events.CellMouseEventArgs e)
         {
@@ -579,8 +539,7 @@ namespace ralrovan
             }
             else if (this.widok == Widok.KolejkaWysylania)
             {
-                this.UploadQueueItems.Rows.Remove(w);
-                this.StartUpload((string)w.Tag);
+                this.StartQueuedUpload(w);
             }
             else
             {
