@@ -11,6 +11,12 @@ namespace ralrovan
 {
     public partial class MainForm
     {
+        /// <summary>The download password list of the settings, in its order.</summary>
+        private List<string> DownloadPasswords()
+        {
+            return this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList();
+        }
+
         /// <summary>
         /// Reads the hashcode in a text: without a password, then the download password list, then the
         /// password asked for. No hashcode or a wrong password gives a message and null.
@@ -19,7 +25,7 @@ namespace ralrovan
         {
             try
             {
-                Hashcode hashcode = Hashcode.Read(tekst ?? "", this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList(),
+                Hashcode hashcode = Hashcode.Read(tekst ?? "", this.DownloadPasswords(),
                     () => this.AskText("Hasło pobierania", "Hashcode jest chroniony hasłem. Podaj hasło pobierania:", "", false));
                 if (hashcode == null)
                 {
@@ -76,6 +82,14 @@ namespace ralrovan
             return bajty >= 1048576 ? (bajty / 1048576.0).ToString("0.00") + " MB" : bajty >= 1024 ? (bajty / 1024.0).ToString("0.0") + " KB" : bajty + " B";
         }
 
+        /// <summary>A running task's row in Pobieranie or Wysyłanie: name, size, done, progress, speed, status.</summary>
+        private static Row TaskRow(TransferTask zadanie)
+        {
+            Row wiersz = new Row(new Cell[] { new Cell(zadanie.Name), new Cell(SizeText(zadanie.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
+            wiersz.Tag = zadanie;
+            return wiersz;
+        }
+
         /// <summary>The task of a row: its Tag, or the task of a mirror row.</summary>
         private static DownloadTask TaskOf(Row wiersz)
         {
@@ -104,9 +118,7 @@ namespace ralrovan
         /// <summary>The task's row and a row for each of its mirrors under it, then the task started.</summary>
         private void StartDownload(DownloadTask zadanie)
         {
-            Row wiersz = new Row(new Cell[] { new Cell(zadanie.Name), new Cell(SizeText(zadanie.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
-            wiersz.Tag = zadanie;
-            this.ListaItems.Rows.Add(wiersz);
+            this.ListaItems.Rows.Add(TaskRow(zadanie));
             foreach (int mirror in zadanie.Mirrors)
             {
                 Row kopia = new Row(new string[] { "" });
@@ -191,19 +203,16 @@ namespace ralrovan
             }
         }
 
-        /// <summary>The selected download queue items (Lista in the queue view, else the Queue table: both show QueueItems) moved, removed or started.</summary>
+        /// <summary>"first", "up", "down", "last", "del", "start" on the selected queue items: of the upload queue in the upload views,
+        /// else of the download queue (Lista in the queue view, else the Queue table: both show QueueItems).</summary>
         private void QueueAction(string akcja)
         {
-            if (this.IsUploadView())
-            {
-                this.Upload_QueueAction(akcja);
-                return;
-            }
-            RowCollection wiersze = this.QueueItems.Rows;
-            List<Row> wybrane = this.QueueItems.Selections.SelectedItems.ToList();
+            TableModel model = this.IsUploadView() ? this.UploadQueueItems : this.QueueItems;
+            RowCollection wiersze = model.Rows;
+            List<Row> wybrane = model.Selections.SelectedItems.ToList();
             if (akcja == "start")
             {
-                wybrane.ForEach(this.StartQueued);
+                wybrane.ForEach(model == this.QueueItems ? (Action<Row>)this.StartQueued : this.StartQueuedUpload);
                 return;
             }
             if (akcja == "del" || akcja == "first" || akcja == "last")
@@ -229,7 +238,7 @@ namespace ralrovan
             }
             foreach (Row wiersz in wybrane.Where(w => w.Index >= 0))
             {
-                this.QueueItems.Selections.AddCell(wiersz.Index, 0);
+                model.Selections.AddCell(wiersz.Index, 0);
             }
         }
 
@@ -286,6 +295,16 @@ namespace ralrovan
         {
             DownloadTask zadanie = this.SelectedDownloads(model).FirstOrDefault();
             this.Otworz(zadanie != null ? Path.GetDirectoryName(zadanie.FilePath) : this.DownloadFolder);
+        }
+
+        /// <summary>The segment check of the first selected item's hashcode.</summary>
+        private void CheckSelectedSegments(TableModel model)
+        {
+            DownloadTask zadanie = this.SelectedDownloads(model).FirstOrDefault();
+            if (zadanie != null)
+            {
+                this.CheckSegments(zadanie.Hashcode);
+            }
         }
 
         private void Lista_CellDoubleClick(object sender, XPTable.Events.CellMouseEventArgs e)
@@ -436,11 +455,7 @@ namespace ralrovan
 
         private void checkSegmentsItemContextMenuStrip_Click(object sender, System.EventArgs e)
         {
-            DownloadTask zadanie = this.SelectedDownloads(this.ListaItems).FirstOrDefault();
-            if (zadanie != null)
-            {
-                this.CheckSegments(zadanie.Hashcode);
-            }
+            this.CheckSelectedSegments(this.ListaItems);
         }
 
         private void del_Click(object sender, System.EventArgs e)
@@ -474,11 +489,7 @@ namespace ralrovan
 
         private void kolejkaSprawdzSegmenty_Click(object sender, System.EventArgs e)
         {
-            DownloadTask zadanie = this.SelectedDownloads(this.QueueItems).FirstOrDefault();
-            if (zadanie != null)
-            {
-                this.CheckSegments(zadanie.Hashcode);
-            }
+            this.CheckSelectedSegments(this.QueueItems);
         }
 
         private void kolejkaWlasciwosci_Click(object sender, System.EventArgs e)

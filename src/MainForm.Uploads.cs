@@ -280,9 +280,13 @@ namespace ralrovan
         private void NextUpload()
         {
             if (this.UploadQueueItems.Rows.Count == 0 || this.UploadItems.Rows.Any(w => ((UploadTask)w.Tag).Running)) return;
-            Row glowa = this.UploadQueueItems.Rows[0];
-            this.UploadQueueItems.Rows.Remove(glowa);
-            this.StartUpload((string)glowa.Tag);
+            this.StartQueuedUpload(this.UploadQueueItems.Rows[0]);
+        }
+
+        private void StartQueuedUpload(Row wiersz)
+        {
+            this.UploadQueueItems.Rows.Remove(wiersz);
+            this.StartUpload((string)wiersz.Tag);
         }
 
         private void StartUpload(string plik)
@@ -300,9 +304,7 @@ namespace ralrovan
                     // the window is gone
                 }
             };
-            Row w = new Row(new Cell[] { new Cell(t.Name), new Cell(SizeText(t.Size)), new Cell(""), new Cell("", 0), new Cell(""), new Cell("") });
-            w.Tag = t;
-            this.UploadItems.Rows.Add(w);
+            this.UploadItems.Rows.Add(TaskRow(t));
             t.Start();
             this.UpdateUploads();
         }
@@ -315,9 +317,7 @@ namespace ralrovan
                 this.UploadItems.Rows.Remove(this.UploadItems.Rows.FirstOrDefault(w => w.Tag == t));
                 // a file of the same name sent again rewrote the same .hashcode: its old row goes
                 this.UploadedItems.Rows.Remove(this.UploadedItems.Rows.FirstOrDefault(w => (string)w.Tag == t.HashcodeFile));
-                Row w = new Row(new string[] { "", "", "", "" });
-                this.ShowUploaded(w, t.Hashcode, t.HashcodeFile);
-                this.UploadedItems.Rows.Add(w);
+                this.AddUploaded(t.Hashcode, t.HashcodeFile);
                 this.Log("Wysłano " + t.Name);
                 this.Balloon(this.SettingsNotifyUploaded, "Wysłano: " + t.Name);
             }
@@ -355,6 +355,13 @@ namespace ralrovan
             w.Tag = plik;
         }
 
+        private void AddUploaded(Hashcode h, string plik)
+        {
+            Row w = new Row(new string[] { "", "", "", "" });
+            this.ShowUploaded(w, h, plik);
+            this.UploadedItems.Rows.Add(w);
+        }
+
         /// <summary>The "Wysłane" list read from the upload info folder (called at start).</summary>
         internal void LoadUploaded()
         {
@@ -365,7 +372,7 @@ namespace ralrovan
             this.Queue.DragDrop += this.Upload_DragDrop;
             this.UploadedItems.Rows.Clear();
             if (!Directory.Exists(this.UploadInfoFolder)) return;
-            List<string> hasla = this.SettingsDownloadPasswordsList.Items.Cast<object>().Select(o => o.ToString()).ToList();
+            List<string> hasla = this.DownloadPasswords();
             hasla.Insert(0, this.SettingsDownloadPass.Text);
             foreach (string plik in Directory.GetFiles(this.UploadInfoFolder, "*.hashcode").OrderBy(File.GetLastWriteTime))
             {
@@ -373,9 +380,7 @@ namespace ralrovan
                 {
                     Hashcode h = Hashcode.Read(File.ReadAllText(plik), hasla, null);
                     if (h == null) throw new InvalidDataException("Nieprawidłowy hashcode");
-                    Row w = new Row(new string[] { "", "", "", "" });
-                    this.ShowUploaded(w, h, plik);
-                    this.UploadedItems.Rows.Add(w);
+                    this.AddUploaded(h, plik);
                 }
                 catch (Exception ex) when (ex is InvalidDataException || ex is UnauthorizedAccessException)
                 {
@@ -403,11 +408,17 @@ namespace ralrovan
             this.Lista.Invalidate();
         }
 
+        /// <summary>A Wysłane row's .hashcode file shown to read or copy.</summary>
+        private void ShowUploadedHashcode(Row w)
+        {
+            this.ShowText("Hashcode: " + w.Cells[0].Text, File.ReadAllText((string)w.Tag));
+        }
+
         private void showHashcodeTSButton_Click(object sender, System.EventArgs e)
         {
             foreach (Row w in this.SelectedUploaded().Take(1))
             {
-                this.ShowText("Hashcode: " + w.Cells[0].Text, File.ReadAllText((string)w.Tag));
+                this.ShowUploadedHashcode(w);
             }
         }
 
@@ -516,50 +527,6 @@ namespace ralrovan
             this.UpdateUploads();
         }
 
-        /// <summary>"first", "up", "down", "last", "del", "start" on the selected upload-queue items.</summary>
-        internal void Upload_QueueAction(string action)
-        {
-            Row[] wybrane = this.UploadQueueItems.Selections.SelectedItems;
-            List<Row> wiersze = this.UploadQueueItems.Rows.ToList();
-            switch (action)
-            {
-                case "first":
-                    wiersze = wybrane.Concat(wiersze.Except(wybrane)).ToList();
-                    break;
-                case "last":
-                    wiersze = wiersze.Except(wybrane).Concat(wybrane).ToList();
-                    break;
-                case "up":
-                case "down":
-                    if (action == "down") wiersze.Reverse();
-                    for (int i = 1; i < wiersze.Count; i++)
-                    {
-                        if (wybrane.Contains(wiersze[i]) && !wybrane.Contains(wiersze[i - 1]))
-                        {
-                            Row w = wiersze[i];
-                            wiersze[i] = wiersze[i - 1];
-                            wiersze[i - 1] = w;
-                        }
-                    }
-                    if (action == "down") wiersze.Reverse();
-                    break;
-                case "del":
-                case "start":
-                    foreach (Row w in wybrane)
-                    {
-                        this.UploadQueueItems.Rows.Remove(w);
-                        if (action == "start") this.StartUpload((string)w.Tag);
-                    }
-                    return;
-            }
-            this.UploadQueueItems.Rows.Clear();
-            this.UploadQueueItems.Rows.AddRange(wiersze.ToArray());
-            foreach (Row w in wybrane)
-            {
-                this.UploadQueueItems.Selections.AddCell(w.Index, 0);
-            }
-        }
-
         /// <summary>Wysyłanie → properties, upload queue → start, Wysłane → the hashcode.</summary>
         internal void Upload_CellDoubleClick(XPTable.Events.CellMouseEventArgs e)
         {
@@ -572,12 +539,11 @@ namespace ralrovan
             }
             else if (this.widok == Widok.KolejkaWysylania)
             {
-                this.UploadQueueItems.Rows.Remove(w);
-                this.StartUpload((string)w.Tag);
+                this.StartQueuedUpload(w);
             }
             else
             {
-                this.ShowText("Hashcode: " + w.Cells[0].Text, File.ReadAllText((string)w.Tag));
+                this.ShowUploadedHashcode(w);
             }
         }
 
