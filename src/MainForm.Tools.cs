@@ -316,6 +316,10 @@ namespace ralrovan
             }
             okno.ClientSize = new Size(520, y + 40);
             ((Control)okno.AcceptButton).Top = ((Control)okno.CancelButton).Top = y + 8;
+            // OK and Anuluj last in the tab order, so that the window opens in its first field.
+            int ostatni = okno.Controls.Cast<Control>().Max(c => c.TabIndex);
+            ((Control)okno.AcceptButton).TabIndex = ostatni + 1;
+            ((Control)okno.CancelButton).TabIndex = ostatni + 2;
             okno.AcceptButton = pierwszy ?? okno.AcceptButton;
             return okno;
         }

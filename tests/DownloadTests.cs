@@ -125,6 +125,19 @@ namespace ralrovan.Tests
         }
 
         [Fact]
+        public void DownloadWaitingUnderTheLimitGoesOnWhenTheLimitIsUnticked()
+        {
+            Hashcode h = this.Upload(out byte[] data, 2 * 262144, 262144, this.jan);
+            this.form.Get<CheckBox>("SettingsDownloadSpeedLimit").Checked = true;
+            DownloadTask t = this.form.AddDownload(h.ToText());
+            Assert.True(Gui.Wait(() => t.SegmentsDone == 1));
+            System.Threading.Thread.Sleep(500);
+            this.form.Get<CheckBox>("SettingsDownloadSpeedLimit").Checked = false;
+            Assert.True(this.Done(t), "256 KB at the first commit's 1 KB/s would wait minutes");
+            Assert.Equal(data, File.ReadAllBytes(t.FilePath));
+        }
+
+        [Fact]
         public void QueuedItemIsMovedAndStarted()
         {
             DownloadTask[] q = Enumerable.Range(0, 3).Select(i => this.form.QueueDownload(this.Upload(out byte[] d, 500, 500, this.jan).ToText())).ToArray();

@@ -157,19 +157,28 @@ namespace ralrovan.XCore
         public static int DownloadKBs;
         public static int UploadKBs;
         private static readonly DateTime[] Next = new DateTime[2];
+        private static readonly int[] Counted = new int[2];
 
+        /// <summary>Waits in short steps, so that a limit changed meanwhile reaches the wait: none → it ends, a new value → counted again under it.</summary>
         internal static void Wait(bool download, long bytes, DateTime started, WaitHandle stop)
         {
-            int limit = download ? DownloadKBs : UploadKBs, i = download ? 0 : 1;
-            if (limit <= 0) return;
-            TimeSpan wait;
-            lock (Next)
+            int i = download ? 0 : 1, counted = 0;
+            DateTime end = started;
+            while (true)
             {
-                if (Next[i] < started) Next[i] = started;
-                Next[i] = Next[i].AddMilliseconds(bytes * 1000.0 / (limit * 1024.0));
-                wait = Next[i] - DateTime.UtcNow;
+                int limit = download ? DownloadKBs : UploadKBs;
+                if (limit <= 0) return;
+                if (limit != counted)
+                    lock (Next)
+                    {
+                        // What was counted under another value does not carry over.
+                        if (Next[i] < started || Counted[i] != limit) Next[i] = started;
+                        Counted[i] = counted = limit;
+                        end = Next[i] = Next[i].AddMilliseconds(bytes * 1000.0 / (limit * 1024.0));
+                    }
+                double wait = (end - DateTime.UtcNow).TotalMilliseconds;
+                if (wait <= 0 || stop.WaitOne((int)Math.Ceiling(Math.Min(wait, 100)))) return;
             }
-            if (wait > TimeSpan.Zero) stop.WaitOne((int)Math.Ceiling(wait.TotalMilliseconds));
         }
     }
 
