@@ -19,10 +19,11 @@ namespace ralrovan
 
         /// <summary>
         /// Reads the hashcode in a text: without a password, then the download password list, then the
-        /// password asked for. No hashcode or a wrong password gives a message and null.
+        /// password asked for. No hashcode or a wrong password gives a message and null; no text (a cancelled prompt) gives null.
         /// </summary>
         internal Hashcode ReadHashcode(string tekst)
         {
+            if (tekst == null) return null;
             try
             {
                 Hashcode hashcode = Hashcode.Read(tekst ?? "", this.DownloadPasswords(),
@@ -245,7 +246,7 @@ namespace ralrovan
         /// <summary>The selected downloads stopped and put into the download queue, at its head or its end.</summary>
         private void MoveToQueue(bool naPoczatek)
         {
-            List<DownloadTask> zadania = this.SelectedDownloads(this.ListaItems);
+            List<DownloadTask> zadania = this.SelectedDownloads(this.Lista.TableModel);
             for (int i = 0; i < zadania.Count; i++)
             {
                 zadania[i].Stop();
@@ -455,7 +456,7 @@ namespace ralrovan
 
         private void checkSegmentsItemContextMenuStrip_Click(object sender, System.EventArgs e)
         {
-            this.CheckSelectedSegments(this.ListaItems);
+            this.CheckSelectedSegments(this.Lista.TableModel);
         }
 
         private void del_Click(object sender, System.EventArgs e)
@@ -484,17 +485,17 @@ namespace ralrovan
 
         private void kolejkaOpenDLFolder_Click(object sender, System.EventArgs e)
         {
-            this.OpenDownloadFolder(this.QueueItems);
+            this.OpenDownloadFolder(this.IsUploadView() ? this.UploadQueueItems : this.QueueItems);
         }
 
         private void kolejkaSprawdzSegmenty_Click(object sender, System.EventArgs e)
         {
-            this.CheckSelectedSegments(this.QueueItems);
+            this.CheckSelectedSegments(this.IsUploadView() ? this.UploadQueueItems : this.QueueItems);
         }
 
         private void kolejkaWlasciwosci_Click(object sender, System.EventArgs e)
         {
-            this.ShowProperties(this.SelectedDownloads(this.QueueItems).FirstOrDefault());
+            this.ShowProperties(this.SelectedDownloads(this.IsUploadView() ? this.UploadQueueItems : this.QueueItems).FirstOrDefault());
         }
 
         private void movedown_Click(object sender, System.EventArgs e)
@@ -534,7 +535,7 @@ namespace ralrovan
 
         private void otworzFolderPobieraniaToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            this.OpenDownloadFolder(this.ListaItems);
+            this.OpenDownloadFolder(this.Lista.TableModel);
         }
 
         private void removeDownloaded_Click(object sender, System.EventArgs e)
@@ -657,7 +658,7 @@ namespace ralrovan
 
         private void wlasciwosciToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            this.ShowProperties(this.SelectedDownloads(this.ListaItems).FirstOrDefault());
+            this.ShowProperties(this.SelectedDownloads(this.Lista.TableModel).FirstOrDefault());
         }
     }
 }

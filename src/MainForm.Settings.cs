@@ -163,7 +163,15 @@ namespace ralrovan
         /// <summary>The proxy and the speed limits into the transfer code.</summary>
         private void ApplyTransferSettings()
         {
-            Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            try
+            {
+                Net.SetProxy(this.SettingsProxy.Checked, this.SettingsProxyAddress.Text);
+            }
+            catch (UriFormatException)
+            {
+                Net.SetProxy(false, "");
+                this.Log("Błędny adres proxy " + this.SettingsProxyAddress.Text + " pominięty");
+            }
             SpeedLimit.DownloadKBs = this.SettingsDownloadSpeedLimit.Checked ? (int)this.SettingsDownloadSpeedLimitValue.Value : 0;
             SpeedLimit.UploadKBs = this.SettingsUploadSpeedLimit.Checked ? (int)this.SettingsUploadSpeedLimitValue.Value : 0;
         }
@@ -281,6 +289,7 @@ namespace ralrovan
             this.SettingsDownloadFinishedAction_CheckedChanged(this, e);
             this.SettingsUploadFinishedAction_CheckedChanged(this, e);
             this.checkBox1_CheckedChanged(this, e);
+            this.SettingsSearchHashcode_CheckedChanged(this, e);
             this.trayIconInfo.Text = this.trayIconInfo.Text.Replace("{wersja}", Application.ProductVersion);
             this.trayIcon.Visible = true;
             if (this.SettingsSmoothWindow.Checked)
@@ -469,6 +478,7 @@ namespace ralrovan
             if (this.tekstyPolskie == null || this.SettingsLanguage.SelectedIndex < 0) return;
             string jezyk = this.SettingsLanguage.SelectedItem2;
             Jezyki.Zastosuj(this, jezyk == Jezyki.Polski ? this.tekstyPolskie : Jezyki.Wczytaj(jezyk));
+            this.trackBar1_ValueChanged(this, e);
             this.trayIconInfo.Text = this.trayIconInfo.Text.Replace("{wersja}", Application.ProductVersion);
         }
     }

@@ -43,7 +43,7 @@ namespace ralrovan
             TextBox nazwa = new TextBox { Name = "nazwa", Text = h.Nazwa };
             TextBox uploader = new TextBox { Name = "uploader", Text = h.Uploader };
             TextBox dla = new TextBox { Name = "dla", Text = h.Dla };
-            TextBox komentarz = new TextBox { Name = "komentarz", Text = h.Komentarz, Multiline = true, ScrollBars = ScrollBars.Vertical };
+            TextBox komentarz = new TextBox { Name = "komentarz", Text = h.Komentarz, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
             TextBox pobieranie = new TextBox { Name = "haslo", Text = h.Haslo };
             using (Form okno = this.ToolWindow("Edytor Hashcode: " + h.Nazwa, null, true, "Nazwa:", nazwa, "Uploader:", uploader, "Dla:", dla, "Komentarz:", komentarz, "Hasło pobierania:", pobieranie))
             {

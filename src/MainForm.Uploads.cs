@@ -291,6 +291,12 @@ namespace ralrovan
 
         private void StartUpload(string plik)
         {
+            if (!File.Exists(plik))
+            {
+                this.Log("Pominięto " + plik + ": brak pliku");
+                this.NextUpload();
+                return;
+            }
             UploadTask t = new UploadTask(plik, this.MakeUploadOptions());
             t.Log = this.Log;
             t.Finished += z =>

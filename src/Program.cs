@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using ralrovan.SingleInstancing;
 
@@ -17,11 +18,11 @@ namespace ralrovan
             {
                 if (!instance.IsFirst)
                 {
-                    instance.Send(args);
+                    instance.Send(Array.ConvertAll(args, a => File.Exists(a) ? Path.GetFullPath(a) : a));
                     return;
                 }
                 MainForm form = new MainForm();
-                instance.Listen(form);
+                form.Load += (s, e) => instance.Listen(form);
                 Application.Run(form);
             }
         }

@@ -56,6 +56,9 @@ namespace ralrovan.Tests
             MailHost host = Servers.Current.Host("localhost");
             Assert.True(Mail.Register(host, "ola", "h1"));
             Assert.False(Mail.Register(host, "ola", "h2"));
+            Assert.Throws<WebException>(() => Mail.Register(host, "x", "p\nola@localhost\tzle"));
+            Assert.Throws<WebException>(() => Mail.Register(host, "../poza", "h"));
+            Assert.False(Directory.Exists(Path.Combine(this.folder, "poza@localhost")));
             using (var pop = new Pop3Client(host))
                 pop.Login(new Account("ola", "h1", "localhost"));
         }

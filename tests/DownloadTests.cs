@@ -104,6 +104,17 @@ namespace ralrovan.Tests
         }
 
         [Fact]
+        public void HashcodeNameLeadingOutOfTheDownloadFolderIsSavedInIt()
+        {
+            Hashcode h = this.Upload(out byte[] data, 500, 500, this.jan);
+            h.Nazwa = "../" + h.Nazwa;
+            DownloadTask t = this.form.AddDownload(h.ToText());
+            Assert.True(this.Done(t));
+            Assert.Equal(data, File.ReadAllBytes(Path.Combine(this.folder, "pobrane", Path.GetFileName(h.Nazwa))));
+            Assert.False(File.Exists(Path.Combine(this.folder, Path.GetFileName(h.Nazwa))));
+        }
+
+        [Fact]
         public void PauseResumeAndStopFromTheToolbar()
         {
             string h = this.Upload(out byte[] data, 8192, 2048, this.jan).ToText();
@@ -184,6 +195,11 @@ namespace ralrovan.Tests
             SpeedLimit.DownloadKBs = 1;
             DownloadTask t = this.form.AddDownload(this.Upload(out byte[] d2, 4096, 2048, this.jan).ToText());
             this.Select(this.Model("ListaItems"), r => r.Tag == t);
+            this.form.Get<Button>("uploadButton").PerformClick();
+            this.Click("naPoczatekToolStripMenuItem");
+            Assert.Equal(new[] { waiting }, this.Model("QueueItems").Rows.Select(r => r.Tag));
+            this.form.Get<Button>("activeButton").PerformClick();
+            this.Select(this.Model("ListaItems"), r => r.Tag == t);
             this.Click("naPoczatekToolStripMenuItem");
             Assert.Equal(new[] { t, waiting }, this.Model("QueueItems").Rows.Select(r => r.Tag));
             Assert.Empty(this.Model("ListaItems").Rows);
@@ -220,6 +236,13 @@ namespace ralrovan.Tests
             Hashcode h1 = this.Upload(out byte[] d1, 500, 500, this.jan), h2 = this.Upload(out byte[] d2, 500, 500, this.jan);
             try
             {
+                Clipboard.SetText(h2.ToText());
+                MainForm restarted = Gui.Open();
+                restarted.Get<CheckBox>("SettingsAutomaticDownload").Checked = false;
+                restarted.Call("UpdateSpeedTimer_Tick");
+                Assert.Empty(restarted.Get<TableModel>("QueueItems").Rows);
+                restarted.Get<NotifyIcon>("trayIcon").Visible = false;
+                restarted.Dispose();
                 this.form.Get<CheckBox>("SettingsSearchHashcode").Checked = true;
                 this.form.Get<CheckBox>("SettingsAutomaticDownload").Checked = false;
                 Clipboard.SetText(h1.ToText());

@@ -20,6 +20,9 @@ namespace ralrovan.Tests
             Assert.Equal("klucz", Hashcode.Read(text, new string[0], () => "klucz").Haslo);
             Assert.Throws<UnauthorizedAccessException>(() => Hashcode.Read(text, new[] { "zle" }, () => "inne"));
             Assert.Null(Hashcode.Read("bez bloku", null, null));
+            Hashcode srednik = Sample("klucz");
+            srednik.Sources[0].Haslo = "ab;cd";
+            Assert.Equal("ab;cd", Hashcode.Read(srednik.ToText(), new[] { "klucz" }, null).Sources[0].Haslo);
         }
 
         [Fact]

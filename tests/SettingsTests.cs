@@ -43,6 +43,8 @@ namespace ralrovan.Tests
             form.Get<Table>("SettingsUploadAccs").TableModel.Rows.Add(new Row(new string[] { "jan", "ha:slo", "localhost" }));
             form.Get<CheckBox>("checkBox2").Checked = true;
             form.Get<Dictionary<string, string>>("ustawienia")["splitter"] = "123";
+            form.Get<CheckBox>("SettingsProxy").Checked = true;
+            form.Get<TextBox>("SettingsProxyAddress").Text = "http://";
             Close(form);
 
             form = Gui.Open(false);
@@ -62,6 +64,8 @@ namespace ralrovan.Tests
                 Assert.Equal(new string[] { "jan", "ha:slo", "localhost" }, wiersz.Cells.Select(k => k.Text).ToArray());
                 Assert.True(form.Get<CheckBox>("checkBox2").Checked);
                 Assert.Equal("123", form.Get<Dictionary<string, string>>("ustawienia")["splitter"]);
+                Assert.Equal("http://", form.Get<TextBox>("SettingsProxyAddress").Text);
+                Assert.Contains("Błędny adres proxy http:// pominięty", form.Get<RichTextBox>("LogBox").Text);
             }
             finally
             {
@@ -117,6 +121,9 @@ namespace ralrovan.Tests
 
                 jezyk.SelectedItem2 = "Polski";
                 Assert.Equal(polskie.OrderBy(p => p.Key), Jezyki.Teksty(form).OrderBy(p => p.Key));
+                form.Get<TrackBar>("SettingsSegmentSize").Value = 10;
+                jezyk.SelectedItem2 = "English";
+                Assert.Equal("10 MB", form.Get<Label>("label10").Text);
             }
             finally
             {

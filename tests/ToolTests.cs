@@ -99,6 +99,10 @@ namespace ralrovan.Tests
             this.form.Get<Button>("button17").PerformClick();
             Assert.Contains("Rozsyłanie nieudane", Gui.Messages.Single());
             this.form.HelpSchemes.Add(new Scheme { Name = "pomoc", Entries = { "2 x localhost" }, RegisterAccounts = true, Default = true });
+            this.Steps(f => this.Text(f, this.Uploaded(1, 1).ToText()), this.Show);
+            this.form.Get<Button>("button17").PerformClick();
+            Assert.Empty(this.shown);
+            Assert.Contains("Rozsyłanie nieudane", Gui.Messages.Last());
             this.Steps(f => this.Text(f, h.ToText()), this.Show);
             this.form.Get<Button>("button17").PerformClick();
             Hashcode nowy = Hashcode.Read(this.shown.Single(), null, null);
@@ -176,6 +180,8 @@ namespace ralrovan.Tests
         public void SegmentCheckReportsEachSourceAndRefusesAWrongText()
         {
             Hashcode h = this.Uploaded(3, 2);
+            this.Steps(f => DialogResult.Cancel);
+            this.form.Get<Button>("button4").PerformClick();
             this.Steps(f => this.Text(f, "nie hashcode"));
             this.form.Get<Button>("button4").PerformClick();
             Assert.Equal(new[] { "Nieprawidłowy hashcode" }, Gui.Messages);

@@ -79,12 +79,14 @@ namespace ralrovan.Tests
         public void DroppedFilesUploadInTurnIntoUploadedAndTheirHashcodesDownloadThem()
         {
             this.Account("jan", "tajne");
-            string a = this.File("a.bin", 1500000), b = this.File("b.txt", 3000);
-            this.Drop(a, b);
+            string a = this.File("a.bin", 1500000), b = this.File("b.txt", 3000), c = this.File("c.bin", 10);
+            this.Drop(a, c, b);
+            System.IO.File.Delete(c);
             Assert.Same(this.Items("UploadItems"), this.form.Get<Table>("Lista").TableModel);
             Assert.Single(this.Items("UploadItems").Rows);
-            Assert.Equal("b.txt", this.Items("UploadQueueItems").Rows.Single().Cells[0].Text);
+            Assert.Equal(new[] { "c.bin", "b.txt" }, this.Items("UploadQueueItems").Rows.Select(w => w.Cells[0].Text));
             Hashcode[] h = this.Uploaded(2);
+            Assert.Contains("Pominięto " + c + ": brak pliku", this.form.Get<RichTextBox>("LogBox").Text);
             Assert.Equal(new[] { "a.bin", "b.txt" }, this.Items("UploadedItems").Rows.Select(w => w.Cells[0].Text));
             Assert.Equal("2", this.Items("UploadedItems").Rows[0].Cells[2].Text);
             Assert.Empty(this.Items("UploadItems").Rows);

@@ -28,8 +28,9 @@ namespace ralrovan.XCore
         internal static Source Parse(string line)
         {
             string[] p = line.Split(';');
-            if (p.Length != 6) throw Hashcode.Damaged();
-            return new Source { Mirror = int.Parse(p[0]), Segment = int.Parse(p[1]), Login = p[2], Haslo = p[3], Host = p[4], Temat = p[5] };
+            if (p.Length < 6) throw Hashcode.Damaged();
+            int k = p.Length - 6;
+            return new Source { Mirror = int.Parse(p[0]), Segment = int.Parse(p[1]), Login = p[2], Haslo = string.Join(";", p, 3, k + 1), Host = p[4 + k], Temat = p[5 + k] };
         }
     }
 

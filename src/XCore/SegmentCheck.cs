@@ -50,6 +50,7 @@ namespace ralrovan.XCore
                     copy.Sources.Add(UploadTask.Send(acc, mirror, seg, hashcode.Nazwa, data, http));
                     log?.Invoke("Segment " + seg + " → " + acc.Address);
                 }
+            if (copy.Sources.Count == hashcode.Sources.Count) throw new InvalidOperationException("Żaden segment nie ma sprawnego źródła");
             return copy;
         }
     }

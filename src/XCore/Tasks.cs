@@ -194,7 +194,7 @@ namespace ralrovan.XCore
             this.Hashcode = hashcode;
             this.Name = hashcode.Nazwa;
             this.Size = hashcode.Rozmiar;
-            this.FilePath = Path.Combine(folder, hashcode.Nazwa);
+            this.FilePath = Path.Combine(folder, Path.GetFileName(hashcode.Nazwa));
             this.have = new bool[hashcode.SegmentCount];
             this.Mirrors = hashcode.Mirrors;
             this.current = this.Mirrors.FirstOrDefault();
