@@ -26,7 +26,7 @@ namespace ralrovan
             if (tekst == null) return null;
             try
             {
-                Hashcode hashcode = Hashcode.Read(tekst ?? "", this.DownloadPasswords(),
+                Hashcode hashcode = Hashcode.Read(tekst, this.DownloadPasswords(),
                     () => this.AskText("Hasło pobierania", "Hashcode jest chroniony hasłem. Podaj hasło pobierania:", "", false));
                 if (hashcode == null)
                 {
@@ -204,11 +204,17 @@ namespace ralrovan
             }
         }
 
+        /// <summary>The queue that the queue buttons and the queue menu act on: the upload queue in the upload views, else the download queue.</summary>
+        private TableModel ShownQueue
+        {
+            get { return this.IsUploadView() ? this.UploadQueueItems : this.QueueItems; }
+        }
+
         /// <summary>"first", "up", "down", "last", "del", "start" on the selected queue items: of the upload queue in the upload views,
         /// else of the download queue (Lista in the queue view, else the Queue table: both show QueueItems).</summary>
         private void QueueAction(string akcja)
         {
-            TableModel model = this.IsUploadView() ? this.UploadQueueItems : this.QueueItems;
+            TableModel model = this.ShownQueue;
             RowCollection wiersze = model.Rows;
             List<Row> wybrane = model.Selections.SelectedItems.ToList();
             if (akcja == "start")
@@ -485,17 +491,17 @@ namespace ralrovan
 
         private void kolejkaOpenDLFolder_Click(object sender, System.EventArgs e)
         {
-            this.OpenDownloadFolder(this.IsUploadView() ? this.UploadQueueItems : this.QueueItems);
+            this.OpenDownloadFolder(this.ShownQueue);
         }
 
         private void kolejkaSprawdzSegmenty_Click(object sender, System.EventArgs e)
         {
-            this.CheckSelectedSegments(this.IsUploadView() ? this.UploadQueueItems : this.QueueItems);
+            this.CheckSelectedSegments(this.ShownQueue);
         }
 
         private void kolejkaWlasciwosci_Click(object sender, System.EventArgs e)
         {
-            this.ShowProperties(this.SelectedDownloads(this.IsUploadView() ? this.UploadQueueItems : this.QueueItems).FirstOrDefault());
+            this.ShowProperties(this.SelectedDownloads(this.ShownQueue).FirstOrDefault());
         }
 
         private void movedown_Click(object sender, System.EventArgs e)

@@ -279,8 +279,11 @@ namespace ralrovan
 
         private void NextUpload()
         {
-            if (this.UploadQueueItems.Rows.Count == 0 || this.UploadItems.Rows.Any(w => ((UploadTask)w.Tag).Running)) return;
-            this.StartQueuedUpload(this.UploadQueueItems.Rows[0]);
+            // a head whose file is gone starts nothing: the next one is taken
+            while (this.UploadQueueItems.Rows.Count > 0 && !this.UploadItems.Rows.Any(w => ((UploadTask)w.Tag).Running))
+            {
+                this.StartQueuedUpload(this.UploadQueueItems.Rows[0]);
+            }
         }
 
         private void StartQueuedUpload(Row wiersz)
@@ -294,7 +297,6 @@ namespace ralrovan
             if (!File.Exists(plik))
             {
                 this.Log("Pominięto " + plik + ": brak pliku");
-                this.NextUpload();
                 return;
             }
             UploadTask t = new UploadTask(plik, this.MakeUploadOptions());
