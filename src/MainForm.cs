@@ -20,7 +20,7 @@ namespace ralrovan
     {
         /// <summary>
         /// Creates every control and suspends layout before configuring it; setup then continues in
-        /// InitializeComponentPart2 through Part5, called last.
+        /// the Initialize methods of the MainForm.Designer.*.cs files, called last, in order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -1095,10 +1095,10 @@ namespace ralrovan
             this.SettingsAutomaticDownload.Checked = true;
             this.SettingsAutomaticDownload.CheckState = System.Windows.Forms.CheckState.Checked;
             this.SettingsAutomaticDownload.FlatAppearance.BorderColor = System.Drawing.Color.Black;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeGeneralSettingsAndHelpSchemes();
+            this.InitializeUploadSchemesAndSidePanel();
+            this.InitializeToolbarsAndUploadSettings();
+            this.InitializeUploadSettingsAndForm();
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ralrovan
    public partial class MainForm : System.Windows.Forms.Form, ISingleInstanceEnforcer
     {
         //Edytor konfiguracji
-        private void InitializeComponentPart2()
+        private void InitializeGeneralSettingsAndHelpSchemes()
         {
             this.SettingsAutomaticDownload.FlatAppearance.CheckedBackColor = Color.FromArgb(0, 64, 64);
             this.SettingsAutomaticDownload.ForeColor = System.Drawing.Color.White;

@@ -12,7 +12,7 @@ namespace ralrovan
         /// <summary>
         /// Run this last, because it ends control initialization and resumes the suspended layout.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeUploadSettingsAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.loadfile.BackColor = System.Drawing.Color.Transparent;

@@ -16,7 +16,7 @@ namespace ralrovan
 		/// <summary>
 		/// Panel icons pick imageSet1 images by position, so keep their order.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeUploadSchemesAndSidePanel()
 		{
 	  	    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 	  	    this.SettingsUploadSchemeHelpAccountsListAdd.UseVisualStyleBackColor = false;

@@ -12,12 +12,11 @@ using ralrovan.SingleInstancing;
 namespace ralrovan
 {
 	public partial class MainForm : Form, ISingleInstanceEnforcer {
-		#region UpNextSection4
 		/// <summary>
 		/// All six toolbars share position (167, 23) and size 760x64, so they overlap; label10's "7
 		/// MB" matches SettingsSegmentSize's starting Value of 7.
 		/// </summary>
-		private void InitializeComponentPart4() {
+		private void InitializeToolbarsAndUploadSettings() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			button4.Text = "     Sprawdź Segmenty";
 			button4.TextAlign = ContentAlignment.MiddleLeft;
@@ -1226,6 +1225,5 @@ namespace ralrovan
 			loadclipboard.UseVisualStyleBackColor = false;
 			loadclipboard.Click += new System.EventHandler(this.loadclipboard_Click);
 		}
-		#endregion
 	}
 }
