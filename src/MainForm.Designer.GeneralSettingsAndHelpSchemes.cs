@@ -356,7 +356,7 @@ namespace ralrovan
             this.SettingsProxy.Text = "Proxy";
             this.SettingsProxy.UseCompatibleTextRendering = true;
             this.SettingsProxy.UseVisualStyleBackColor = false;
-            this.SettingsProxy.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.SettingsProxy.CheckedChanged += new System.EventHandler(this.SettingsProxy_CheckedChanged);
             // 
             // SettingsUploadFinishedAction
             // 
@@ -497,7 +497,7 @@ namespace ralrovan
             this.button2.UseVisualStyleBackColor = false;
             this.button2.MouseLeave += new System.EventHandler(this.button2_MouseLeave);
             this.button2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.button2_MouseMove);
-            this.button2.Click += new System.EventHandler(this.button2_Click_1);
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // pictureBox8
             // 

@@ -24,7 +24,7 @@ namespace ralrovan
 			button4.UseVisualStyleBackColor = true;
 			button4.MouseLeave += new System.EventHandler(this.logButton_MouseLeave);
 			button4.MouseMove += new System.Windows.Forms.MouseEventHandler(this.logButton_MouseMove);
-			button4.Click += new System.EventHandler(this.button4_Click_1);
+			button4.Click += new System.EventHandler(this.button4_Click);
 			// 
 			// wyszukiwarkaButton
 			// 
@@ -212,7 +212,7 @@ namespace ralrovan
 			queueButton.UseVisualStyleBackColor = true;
 			queueButton.MouseLeave += new System.EventHandler(this.logButton_MouseLeave);
 			queueButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.logButton_MouseMove);
-			queueButton.Click += new System.EventHandler(this.button3_Click);
+			queueButton.Click += new System.EventHandler(this.queueButton_Click);
 			// 
 			// activeButton
 			// 
@@ -236,7 +236,7 @@ namespace ralrovan
 			activeButton.UseVisualStyleBackColor = true;
 			activeButton.MouseLeave += new System.EventHandler(this.logButton_MouseLeave);
 			activeButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.logButton_MouseMove);
-			activeButton.Click += new System.EventHandler(this.button2_Click);
+			activeButton.Click += new System.EventHandler(this.activeButton_Click);
 			// 
 			// pictureBox2
 			// 
@@ -268,7 +268,7 @@ namespace ralrovan
 			logButton.UseVisualStyleBackColor = true;
 			logButton.MouseLeave += new System.EventHandler(this.logButton_MouseLeave);
 			logButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.logButton_MouseMove);
-			logButton.Click += new System.EventHandler(this.button1_Click);
+			logButton.Click += new System.EventHandler(this.logButton_Click);
 			//
 			// SearchColumns
 			//
@@ -371,7 +371,7 @@ namespace ralrovan
 			usunButton.Name = "usunButton";
 			usunButton.Size = new System.Drawing.Size(61, 61);
 			usunButton.Text = "Usuń plik";
-			usunButton.Click += new System.EventHandler(this.usunButton_ButtonClick);
+			usunButton.Click += new System.EventHandler(this.usunButton_Click);
 			// 
 			// toolStripLabel10
 			// 
@@ -390,7 +390,7 @@ namespace ralrovan
 			pauseButton.Size = new System.Drawing.Size(61, 61);
 			pauseButton.Text = "Wstrzymaj";
 			pauseButton.ToolTipText = "Wstrzymaj pobieranie pliku";
-			pauseButton.Click += new System.EventHandler(this.toolStripSplitButton2_ButtonClick);
+			pauseButton.Click += new System.EventHandler(this.pauseButton_Click);
 			// 
 			// toolStripLabel12
 			// 
@@ -409,7 +409,7 @@ namespace ralrovan
 			resumeButton.Size = new System.Drawing.Size(61, 61);
 			resumeButton.Text = "Wznów";
 			resumeButton.ToolTipText = "Wznów pobieranie pliku";
-			resumeButton.Click += new System.EventHandler(this.toolStripSplitButton3_ButtonClick);
+			resumeButton.Click += new System.EventHandler(this.resumeButton_Click);
 			// 
 			// toolStripLabel13
 			// 
@@ -427,7 +427,7 @@ namespace ralrovan
 			stopButton.Size = new System.Drawing.Size(61, 61);
 			stopButton.Text = "Zatrzymaj";
 			stopButton.ToolTipText = "Zatrzymaj pobieranie pliku";
-			stopButton.Click += new System.EventHandler(this.toolStripSplitButton4_ButtonClick);
+			stopButton.Click += new System.EventHandler(this.stopButton_Click);
 			// 
 			// QueueToolStrip
 			// 
@@ -1058,7 +1058,7 @@ namespace ralrovan
 			SettingsSegmentSize.TabIndex = 19;
 			SettingsSegmentSize.TickStyle = System.Windows.Forms.TickStyle.None;
 			SettingsSegmentSize.Value = 7;
-			SettingsSegmentSize.ValueChanged += new System.EventHandler(this.trackBar1_ValueChanged);
+			SettingsSegmentSize.ValueChanged += new System.EventHandler(this.SettingsSegmentSize_ValueChanged);
 			// 
 			// SettingsComment
 			// 

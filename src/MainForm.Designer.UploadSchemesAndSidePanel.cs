@@ -593,7 +593,7 @@ namespace ralrovan
 	  	    this.SettingsSearchLogin.Name = "SettingsSearchLogin";
 	  	    this.SettingsSearchLogin.Size = new System.Drawing.Size(163, 20);
 	  	    this.SettingsSearchLogin.TabIndex = 2;
-	  	    this.SettingsSearchLogin.Leave += new System.EventHandler(this.SettingsSearchLogin_TextChanged);
+	  	    this.SettingsSearchLogin.Leave += new System.EventHandler(this.SettingsSearchLogin_Leave);
 	  	    // 
 	  	    // label22
 	  	    // 
@@ -651,7 +651,7 @@ namespace ralrovan
 	  	    this.SettingsSearchHaslo.Size = new System.Drawing.Size(163, 20);
 	  	    this.SettingsSearchHaslo.TabIndex = 3;
 	  	    this.SettingsSearchHaslo.UseSystemPasswordChar = true;
-	  	    this.SettingsSearchHaslo.Leave += new System.EventHandler(this.SettingsSearchHaslo_TextChanged);
+	  	    this.SettingsSearchHaslo.Leave += new System.EventHandler(this.SettingsSearchHaslo_Leave);
 	  	    // 
 	  	    // UploadAccsColumns
 	  	    // 
@@ -908,7 +908,7 @@ namespace ralrovan
 	  	    this.button1.UseVisualStyleBackColor = true;
 	  	    this.button1.MouseLeave += new System.EventHandler(this.logButton_MouseLeave);
 	  	    this.button1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.logButton_MouseMove);
-	  	    this.button1.Click += new System.EventHandler(this.button1_Click_1);
+	  	    this.button1.Click += new System.EventHandler(this.button1_Click);
 	  	    // 
 	  	    // xpPanel1
 	  	    // 

@@ -354,7 +354,7 @@ namespace ralrovan
             }
             if (this.widok == Widok.Pobieranie || this.widok == Widok.Wysylanie)
             {
-                this.usunButton_ButtonClick(sender, e);
+                this.usunButton_Click(sender, e);
             }
             else if (this.widok == Widok.Kolejka || this.widok == Widok.KolejkaWysylania)
             {
@@ -479,7 +479,7 @@ namespace ralrovan
         {
             if (this.IsUploadView())
             {
-                this.Upload_dodaj_Click(sender, e);
+                this.Upload_Add();
                 return;
             }
             string tekst = this.AskText("Dodaj plik", "Wklej hashcode pliku do pobrania:", Hashcode.FindBlock(Clipboard.ContainsText() ? Clipboard.GetText() : "") ?? "", true);
@@ -577,7 +577,7 @@ namespace ralrovan
             this.MirrorAction((zadanie, mirror) => zadanie.EnableMirror(mirror));
         }
 
-        private void toolStripSplitButton2_ButtonClick(object sender, System.EventArgs e)
+        private void pauseButton_Click(object sender, System.EventArgs e)
         {
             if (this.IsUploadView())
             {
@@ -588,7 +588,7 @@ namespace ralrovan
             this.RefreshDownloads();
         }
 
-        private void toolStripSplitButton3_ButtonClick(object sender, System.EventArgs e)
+        private void resumeButton_Click(object sender, System.EventArgs e)
         {
             if (this.IsUploadView())
             {
@@ -599,7 +599,7 @@ namespace ralrovan
             this.RefreshDownloads();
         }
 
-        private void toolStripSplitButton4_ButtonClick(object sender, System.EventArgs e)
+        private void stopButton_Click(object sender, System.EventArgs e)
         {
             if (this.IsUploadView())
             {
@@ -624,11 +624,11 @@ namespace ralrovan
             this.toolStripMenuItem13_Click(sender, e);
         }
 
-        private void usunButton_ButtonClick(object sender, System.EventArgs e)
+        private void usunButton_Click(object sender, System.EventArgs e)
         {
             if (this.IsUploadView())
             {
-                this.Upload_usunButton_ButtonClick(sender, e);
+                this.Upload_Remove();
                 return;
             }
             List<DownloadTask> zadania = this.SelectedDownloads(this.ListaItems);

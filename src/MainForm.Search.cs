@@ -83,7 +83,7 @@ namespace ralrovan
         }
 
         /// <summary>On Leave of the login field (and, through the next handler, of the password field).</summary>
-        private void SettingsSearchLogin_TextChanged(object sender, System.EventArgs e)
+        private void SettingsSearchLogin_Leave(object sender, System.EventArgs e)
         {
             string forum = this.SettingsSearchForum.Text, login = this.SettingsSearchLogin.Text, haslo = this.SettingsSearchHaslo.Text;
             if (login == this.ForumValue(forum, "login") && haslo == Crypto.Unprotect(this.ForumValue(forum, "haslo")))
@@ -99,9 +99,9 @@ namespace ralrovan
             }
         }
 
-        private void SettingsSearchHaslo_TextChanged(object sender, System.EventArgs e)
+        private void SettingsSearchHaslo_Leave(object sender, System.EventArgs e)
         {
-            this.SettingsSearchLogin_TextChanged(sender, e);
+            this.SettingsSearchLogin_Leave(sender, e);
         }
 
         private void searchButton_Click(object sender, System.EventArgs e)

@@ -288,7 +288,7 @@ namespace ralrovan
             this.SettingsUploadSpeedLimit_CheckedChanged(this, e);
             this.SettingsDownloadFinishedAction_CheckedChanged(this, e);
             this.SettingsUploadFinishedAction_CheckedChanged(this, e);
-            this.checkBox1_CheckedChanged(this, e);
+            this.SettingsProxy_CheckedChanged(this, e);
             this.SettingsSearchHashcode_CheckedChanged(this, e);
             this.trayIconInfo.Text = this.trayIconInfo.Text.Replace("{wersja}", Application.ProductVersion);
             this.trayIcon.Visible = true;
@@ -324,7 +324,7 @@ namespace ralrovan
             }
             else
             {
-                this.button2_Click(this, e);
+                this.activeButton_Click(this, e);
             }
         }
 
@@ -412,7 +412,7 @@ namespace ralrovan
             }
         }
 
-        private void button2_Click_1(object sender, System.EventArgs e)
+        private void button2_Click(object sender, System.EventArgs e)
         {
             this.WybierzFolder(this.SettingsDownloadFolder);
         }
@@ -462,7 +462,7 @@ namespace ralrovan
             this.ukonczoneWysylania = 0;
         }
 
-        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+        private void SettingsProxy_CheckedChanged(object sender, System.EventArgs e)
         {
             this.SettingsProxyAddress.Enabled = this.SettingsProxy.Checked;
         }
@@ -478,7 +478,7 @@ namespace ralrovan
             if (this.tekstyPolskie == null || this.SettingsLanguage.SelectedIndex < 0) return;
             string jezyk = this.SettingsLanguage.SelectedItem2;
             Jezyki.Zastosuj(this, jezyk == Jezyki.Polski ? this.tekstyPolskie : Jezyki.Wczytaj(jezyk));
-            this.trackBar1_ValueChanged(this, e);
+            this.SettingsSegmentSize_ValueChanged(this, e);
             this.trayIconInfo.Text = this.trayIconInfo.Text.Replace("{wersja}", Application.ProductVersion);
         }
     }

@@ -251,7 +251,7 @@ namespace ralrovan
             }
         }
 
-        private void button4_Click_1(object sender, System.EventArgs e)
+        private void button4_Click(object sender, System.EventArgs e)
         {
             Hashcode h = this.ReadHashcode(this.AskText("Sprawdź Segmenty", "Hashcode do sprawdzenia:", "", true));
             if (h != null)

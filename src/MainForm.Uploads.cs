@@ -489,9 +489,9 @@ namespace ralrovan
             this.AddUploads(pliki);
         }
 
-        // Called by the downloads part for the shared toolbar, menus and queue buttons in the upload views.
+        // Called by the download handlers for the shared toolbar, menus and queue buttons in the upload views.
 
-        internal void Upload_dodaj_Click(object sender, EventArgs e)
+        internal void Upload_Add()
         {
             OpenFileDialog okno = new OpenFileDialog();
             okno.Title = "Wybierz pliki do wysłania";
@@ -507,7 +507,7 @@ namespace ralrovan
             return this.UploadItems.Selections.SelectedItems.Select(w => (UploadTask)w.Tag).ToArray();
         }
 
-        internal void Upload_usunButton_ButtonClick(object sender, EventArgs e)
+        internal void Upload_Remove()
         {
             foreach (Row w in this.UploadItems.Selections.SelectedItems)
             {
@@ -570,7 +570,7 @@ namespace ralrovan
             return this.widok == Widok.Wysylanie ? this.ListaItemMenu : this.widok == Widok.KolejkaWysylania ? this.KolejkaItemMenu : null;
         }
 
-        private void trackBar1_ValueChanged(object sender, System.EventArgs e)
+        private void SettingsSegmentSize_ValueChanged(object sender, System.EventArgs e)
         {
             this.label10.Text = this.SettingsSegmentSize.Value + " MB";
         }

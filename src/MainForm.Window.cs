@@ -198,12 +198,12 @@ namespace ralrovan
             strona.BringToFront();
         }
 
-        private void button2_Click(object sender, System.EventArgs e)
+        private void activeButton_Click(object sender, System.EventArgs e)
         {
             this.ShowView(Widok.Pobieranie, this.ListaColumns, this.ListaItems, this.ListaToolStrip);
         }
 
-        private void button3_Click(object sender, System.EventArgs e)
+        private void queueButton_Click(object sender, System.EventArgs e)
         {
             this.ShowView(Widok.Kolejka, this.QueueColumns, this.QueueItems, this.QueueToolStrip);
         }
@@ -233,13 +233,13 @@ namespace ralrovan
             this.ShowView(Widok.Wyszukiwarka, this.SearchColumns, this.SearchItems, this.SearchToolStrip);
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void logButton_Click(object sender, System.EventArgs e)
         {
             this.ShowView(Widok.Log, null, null, this.LogToolStrip);
             this.LogBox.BringToFront();
         }
 
-        private void button1_Click_1(object sender, System.EventArgs e)
+        private void button1_Click(object sender, System.EventArgs e)
         {
             this.ShowPage(this.SettingsPanel);
         }
@@ -295,7 +295,7 @@ namespace ralrovan
             this.UpdateSizeTimer_Tick(sender, e);
         }
 
-        private void notifyIcon1_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void trayIcon_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.przywrocToolStripMenuItem_Click(sender, e);
         }

@@ -396,7 +396,7 @@ namespace ralrovan
             this.trayIcon.ContextMenuStrip = this.taskbarIconMenu;
             this.trayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("trayIcon.Icon")));
             this.trayIcon.Text = "Ygoow";
-            this.trayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
+            this.trayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.trayIcon_MouseDoubleClick);
             // 
             // taskbarIconMenu
             // 
@@ -490,7 +490,7 @@ namespace ralrovan
             this.wznowToolStripMenuItem.Name = "wznowToolStripMenuItem";
             this.wznowToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.wznowToolStripMenuItem.Text = "Wznów";
-            this.wznowToolStripMenuItem.Click += new System.EventHandler(this.toolStripSplitButton3_ButtonClick);
+            this.wznowToolStripMenuItem.Click += new System.EventHandler(this.resumeButton_Click);
             // 
             // wstrzymajToolStripMenuItem
             // 
@@ -498,7 +498,7 @@ namespace ralrovan
             this.wstrzymajToolStripMenuItem.Name = "wstrzymajToolStripMenuItem";
             this.wstrzymajToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.wstrzymajToolStripMenuItem.Text = "Wstrzymaj";
-            this.wstrzymajToolStripMenuItem.Click += new System.EventHandler(this.toolStripSplitButton2_ButtonClick);
+            this.wstrzymajToolStripMenuItem.Click += new System.EventHandler(this.pauseButton_Click);
             // 
             // zatrzymajToolStripMenuItem
             // 
@@ -506,7 +506,7 @@ namespace ralrovan
             this.zatrzymajToolStripMenuItem.Name = "zatrzymajToolStripMenuItem";
             this.zatrzymajToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.zatrzymajToolStripMenuItem.Text = "Zatrzymaj";
-            this.zatrzymajToolStripMenuItem.Click += new System.EventHandler(this.toolStripSplitButton4_ButtonClick);
+            this.zatrzymajToolStripMenuItem.Click += new System.EventHandler(this.stopButton_Click);
             // 
             // usunToolStripMenuItem
             // 
@@ -514,7 +514,7 @@ namespace ralrovan
             this.usunToolStripMenuItem.Name = "usunToolStripMenuItem";
             this.usunToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.usunToolStripMenuItem.Text = "Usuń";
-            this.usunToolStripMenuItem.Click += new System.EventHandler(this.usunButton_ButtonClick);
+            this.usunToolStripMenuItem.Click += new System.EventHandler(this.usunButton_Click);
             // 
             // przeniesDoKolejkiToolStripMenuItem
             // 

@@ -47,7 +47,7 @@ namespace ralrovan.Tests
             form.Get<Button>("button7").PerformClick();
             form.Get<TextBox>("SettingsSearchLogin").Text = "ewa";
             form.Get<TextBox>("SettingsSearchHaslo").Text = haslo;
-            form.Call("SettingsSearchHaslo_TextChanged", null, form.Get<TextBox>("SettingsSearchHaslo"));
+            form.Call("SettingsSearchHaslo_Leave", null, form.Get<TextBox>("SettingsSearchHaslo"));
             return form;
         }
 

@@ -24,8 +24,8 @@ namespace ralrovan.Tests
         /// <summary>Leaving a settings page saves and applies the settings, as the user does.</summary>
         private static void LeaveSettingsPage(MainForm form)
         {
-            form.Call("button1_Click_1");
-            form.Call("button2_Click");
+            form.Call("button1_Click");
+            form.Call("activeButton_Click");
         }
 
         [Fact]

@@ -130,7 +130,7 @@ namespace ralrovan.Tests
                 form.WindowState = FormWindowState.Minimized;
                 Assert.True(Gui.Wait(() => !form.Visible));
                 Assert.True(form.Get<NotifyIcon>("trayIcon").Visible);
-                form.Call("notifyIcon1_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                form.Call("trayIcon_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(Gui.Wait(() => form.Visible && form.WindowState == FormWindowState.Normal, 5), form.Visible + " " + form.WindowState);
             }
         }
