@@ -219,7 +219,7 @@ namespace ralrovan
             List<Row> wybrane = model.Selections.SelectedItems.ToList();
             if (akcja == "start")
             {
-                wybrane.ForEach(model == this.QueueItems ? (Action<Row>)this.StartQueued : this.StartQueuedUpload);
+                wybrane.ForEach(model == this.QueueItems ? this.StartQueued : this.StartQueuedUpload);
                 return;
             }
             if (akcja == "del" || akcja == "first" || akcja == "last")

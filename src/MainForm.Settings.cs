@@ -89,7 +89,7 @@ namespace ralrovan
         }
 
         /// <summary>A control's value as text; null for those without one (panels, buttons) and for password fields,
-        /// which their own part keeps encrypted.</summary>
+        /// which the forum handlers keep encrypted.</summary>
         private static string Wartosc(Control c)
         {
             switch (c)
@@ -193,14 +193,14 @@ namespace ralrovan
                 if (this.SettingsSystemRun.Checked) run.SetValue("ralrovan", program);
                 else run.DeleteValue("ralrovan", false);
             }
-            Klucz(this.SettingsIntegrateWithSystem.Checked, @"Software\Classes\.hashcode", "", "", "ralrovan.hashcode");
-            Klucz(this.SettingsIntegrateWithSystem.Checked, @"Software\Classes\ralrovan.hashcode", @"\shell\open\command", "", program + " \"%1\"");
-            Klucz(this.SettingsIntegrateWithBrowsers.Checked, @"Software\Classes\hashcode", "", "", "URL:hashcode", "URL Protocol", "");
-            Klucz(this.SettingsIntegrateWithBrowsers.Checked, @"Software\Classes\hashcode", @"\shell\open\command", "", program + " \"%1\"");
+            UstawKlucz(this.SettingsIntegrateWithSystem.Checked, @"Software\Classes\.hashcode", "", "", "ralrovan.hashcode");
+            UstawKlucz(this.SettingsIntegrateWithSystem.Checked, @"Software\Classes\ralrovan.hashcode", @"\shell\open\command", "", program + " \"%1\"");
+            UstawKlucz(this.SettingsIntegrateWithBrowsers.Checked, @"Software\Classes\hashcode", "", "", "URL:hashcode", "URL Protocol", "");
+            UstawKlucz(this.SettingsIntegrateWithBrowsers.Checked, @"Software\Classes\hashcode", @"\shell\open\command", "", program + " \"%1\"");
         }
 
         /// <summary>Under HKEY_CURRENT_USER: ticked → the values (name, value pairs) written into klucz+podklucz; unticked → klucz removed.</summary>
-        private static void Klucz(bool zapisz, string klucz, string podklucz, params string[] wartosci)
+        private static void UstawKlucz(bool zapisz, string klucz, string podklucz, params string[] wartosci)
         {
             if (!zapisz)
             {
@@ -239,7 +239,7 @@ namespace ralrovan
             }
         }
 
-        /// <summary>Called by the download and upload parts when a task has finished: counts it, and when the count
+        /// <summary>Called by DownloadEnded and UploadEnded when a task has finished: counts it, and when the count
         /// reaches SettingsDownloadTurnOffFiles (SettingsUploadTurnOffFiles) with the finished action ticked, runs that action.</summary>
         internal void TaskFinished(bool upload)
         {

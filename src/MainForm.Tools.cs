@@ -11,14 +11,13 @@ namespace ralrovan
 {
     public partial class MainForm
     {
-        /// <summary>Segment check in the background: report lines into the log and a window with the summary "sprawne X z Y".</summary>
+        /// <summary>Segment check in the background: report lines into the log and into a window, the summary "sprawne X z Y" last.</summary>
         internal void CheckSegments(Hashcode h)
         {
             this.Log("Sprawdzanie segmentów: " + h.Nazwa);
             ThreadPool.QueueUserWorkItem(stan =>
             {
-                int sprawne, wszystkie;
-                List<string> raport = SegmentCheck.Check(h, out sprawne, out wszystkie);
+                List<string> raport = SegmentCheck.Check(h, out _, out _);
                 raport.ForEach(this.Log);
                 this.BeginInvoke(new MethodInvoker(() => this.ShowText("Segmenty: " + h.Nazwa, string.Join("\r\n", raport))));
             });
@@ -44,8 +43,8 @@ namespace ralrovan
             TextBox uploader = new TextBox { Name = "uploader", Text = h.Uploader };
             TextBox dla = new TextBox { Name = "dla", Text = h.Dla };
             TextBox komentarz = new TextBox { Name = "komentarz", Text = h.Komentarz, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
-            TextBox pobieranie = new TextBox { Name = "haslo", Text = h.Haslo };
-            using (Form okno = this.ToolWindow("Edytor Hashcode: " + h.Nazwa, null, true, "Nazwa:", nazwa, "Uploader:", uploader, "Dla:", dla, "Komentarz:", komentarz, "Hasło pobierania:", pobieranie))
+            TextBox hasloPobierania = new TextBox { Name = "haslo", Text = h.Haslo };
+            using (Form okno = this.ToolWindow("Edytor Hashcode: " + h.Nazwa, null, true, "Nazwa:", nazwa, "Uploader:", uploader, "Dla:", dla, "Komentarz:", komentarz, "Hasło pobierania:", hasloPobierania))
             {
                 if (this.Okno(okno) != DialogResult.OK)
                 {
@@ -56,7 +55,7 @@ namespace ralrovan
                 nowy.Uploader = uploader.Text;
                 nowy.Dla = dla.Text;
                 nowy.Komentarz = komentarz.Text;
-                nowy.Haslo = pobieranie.Text;
+                nowy.Haslo = hasloPobierania.Text;
                 return nowy;
             }
         }
@@ -269,7 +268,7 @@ namespace ralrovan
         private ComboBox HostList()
         {
             ComboBox host = new ComboBox { Name = "host", DropDownStyle = ComboBoxStyle.DropDownList };
-            host.Items.AddRange(Servers.Current.Hosts.Select(s => (object)s.Name).ToArray());
+            host.Items.AddRange(Servers.Current.Hosts.Select(s => s.Name).ToArray());
             host.SelectedIndex = host.Items.Count > 0 ? 0 : -1;
             return host;
         }

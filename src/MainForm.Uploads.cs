@@ -69,7 +69,7 @@ namespace ralrovan
             }
         }
 
-        /// <summary>Both groups' schemes written into ustawienia (also done by the page itself after every change).</summary>
+        /// <summary>Both groups' schemes written into ustawienia (also done by the page's add, delete, save and set-as-default).</summary>
         internal void StoreSchemes()
         {
             foreach (GrupaSchematow g in new[] { this.Grupa(false), this.Grupa(true) })
@@ -373,7 +373,7 @@ namespace ralrovan
         /// <summary>The "Wysłane" list read from the upload info folder (called at start).</summary>
         internal void LoadUploaded()
         {
-            // the Queue table carries AllowDrop in the first commit but no drop handlers
+            // the designer gives the Queue table AllowDrop but no drop handlers
             this.Queue.DragEnter -= this.Upload_DragEnter;
             this.Queue.DragEnter += this.Upload_DragEnter;
             this.Queue.DragDrop -= this.Upload_DragDrop;
@@ -432,8 +432,7 @@ namespace ralrovan
 
         private void checkSegments_Click(object sender, System.EventArgs e)
         {
-            Row w;
-            Hashcode h = this.SelectedUploadedHashcode(out w);
+            Hashcode h = this.SelectedUploadedHashcode(out _);
             if (h != null) this.CheckSegments(h);
         }
 

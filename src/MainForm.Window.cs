@@ -25,7 +25,7 @@ namespace ralrovan
         private bool szukanie;
         private bool przywracanie;
 
-        /// <summary>Current transfer speeds in KB/s, kept by the download and upload parts.</summary>
+        /// <summary>Current transfer speeds in KB/s, kept by UpdateSpeedTimer_Tick and UpdateUploads.</summary>
         internal double PredkoscPobierania, PredkoscWysylania;
 
         /// <summary>Shows a message or a question; tests answer it in place of the user.</summary>
@@ -144,7 +144,7 @@ namespace ralrovan
             for (int i = 0; i < kolumny.Length; i += 2)
             {
                 string tekst = (string)kolumny[i];
-                model.Columns.Add(tekst.StartsWith("#") ? (Column)new ProgressBarColumn(tekst.Substring(1), (int)kolumny[i + 1]) : new TextColumn(tekst, (int)kolumny[i + 1]));
+                model.Columns.Add(tekst.StartsWith("#") ? new ProgressBarColumn(tekst.Substring(1), (int)kolumny[i + 1]) : new TextColumn(tekst, (int)kolumny[i + 1]));
             }
         }
 
