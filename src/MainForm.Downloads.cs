@@ -281,7 +281,7 @@ namespace ralrovan
             StringBuilder tekst = new StringBuilder();
             tekst.AppendLine("Nazwa: " + h.Nazwa);
             tekst.AppendLine("Rozmiar: " + SizeText(h.Rozmiar) + " (" + h.Rozmiar + " B)");
-            tekst.AppendLine("Rozmiar segmentu: " + SizeText(h.Segment));
+            tekst.AppendLine("Rozmiar segmentu: " + SizeText(h.SegmentSize));
             tekst.AppendLine("Segmenty: pobrane " + zadanie.SegmentsDone + " z " + zadanie.SegmentCount + ", uszkodzone: " + (zadanie.BadSegments.Count == 0 ? "brak" : string.Join(", ", zadanie.BadSegments)));
             tekst.AppendLine("Stan: " + zadanie.Status);
             tekst.AppendLine("Plik: " + zadanie.FilePath);
@@ -444,7 +444,7 @@ namespace ralrovan
                 if (tekst != this.SchowekWidziany)
                 {
                     this.SchowekWidziany = tekst;
-                    if (Hashcode.Contains(tekst))
+                    if (Hashcode.FoundIn(tekst))
                     {
                         this.Log("Hashcode w schowku");
                         if (this.SettingsAutomaticDownload.Checked)

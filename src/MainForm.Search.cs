@@ -150,7 +150,7 @@ namespace ralrovan
                     {
                         return;
                     }
-                    if (!Hashcode.Contains(tekst))
+                    if (!Hashcode.FoundIn(tekst))
                     {
                         this.Komunikat("Ten temat nie zawiera hashcode", MessageBoxButtons.OK);
                         return;

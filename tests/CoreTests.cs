@@ -78,7 +78,7 @@ namespace ralrovan.Tests
             ForumTopic topic = client.Search("wakacji film").Single();
             Assert.Equal(id, topic.Id);
             Assert.Equal("ewa", topic.Author);
-            Assert.True(Hashcode.Contains(client.Topic(id)));
+            Assert.True(Hashcode.FoundIn(client.Topic(id)));
         }
     }
 }

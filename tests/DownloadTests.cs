@@ -40,7 +40,7 @@ namespace ralrovan.Tests
         {
             data = new byte[size];
             new Random().NextBytes(data);
-            var h = new Hashcode { Nazwa = Guid.NewGuid().ToString("N") + ".bin", Rozmiar = size, Segment = segment, Md5 = Crypto.Hex(MD5.Create().ComputeHash(data)) };
+            var h = new Hashcode { Nazwa = Guid.NewGuid().ToString("N") + ".bin", Rozmiar = size, SegmentSize = segment, Md5 = Crypto.Hex(MD5.Create().ComputeHash(data)) };
             for (int m = 0; m < mirrors.Length; m++)
                 for (int s = 1; s <= h.SegmentCount; s++)
                 {

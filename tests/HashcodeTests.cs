@@ -40,7 +40,7 @@ namespace ralrovan.Tests
 
         internal static Hashcode Sample(string haslo)
         {
-            var h = new Hashcode { Nazwa = "film.avi", Rozmiar = 2500, Segment = 1000, Komentarz = "linia 1\r\nlinia 2", Haslo = haslo };
+            var h = new Hashcode { Nazwa = "film.avi", Rozmiar = 2500, SegmentSize = 1000, Komentarz = "linia 1\r\nlinia 2", Haslo = haslo };
             for (int i = 1; i <= 3; i++)
                 h.Sources.Add(new Source { Mirror = 0, Segment = i, Login = "jan", Haslo = "tajne", Host = "localhost", Temat = "abcdefgh." + i.ToString("000") });
             return h;

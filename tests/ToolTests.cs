@@ -64,7 +64,7 @@ namespace ralrovan.Tests
         /// <summary>A hashcode of one segment a message in jan's mailbox; segments listed in missing are not sent.</summary>
         private Hashcode Uploaded(int count, params int[] missing)
         {
-            var h = new Hashcode { Nazwa = "film.avi", Segment = 1000, Rozmiar = 1000 * count };
+            var h = new Hashcode { Nazwa = "film.avi", SegmentSize = 1000, Rozmiar = 1000 * count };
             for (int s = 1; s <= count; s++)
             {
                 var src = new Source { Segment = s, Login = "jan", Haslo = "tajne", Host = "localhost", Temat = Hashcode.NewSubject(s) };

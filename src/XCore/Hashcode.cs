@@ -41,8 +41,8 @@ namespace ralrovan.XCore
 
         public string Nazwa = "";
         public long Rozmiar;
-        /// <summary>Segment size in bytes.</summary>
-        public long Segment;
+        /// <summary>In bytes.</summary>
+        public long SegmentSize;
         /// <summary>MD5 of the whole file, hex.</summary>
         public string Md5 = "";
         public string Uploader = "";
@@ -54,7 +54,7 @@ namespace ralrovan.XCore
         /// <summary>Download password: encrypts the sources in ToText; the one that opened them after Read.</summary>
         public string Haslo = "";
 
-        public int SegmentCount => this.Segment <= 0 ? 0 : (int)((this.Rozmiar + this.Segment - 1) / this.Segment);
+        public int SegmentCount => this.SegmentSize <= 0 ? 0 : (int)((this.Rozmiar + this.SegmentSize - 1) / this.SegmentSize);
 
         public List<int> Mirrors => this.Sources.Select(s => s.Mirror).Distinct().OrderBy(m => m).ToList();
 
@@ -85,7 +85,7 @@ namespace ralrovan.XCore
             return b < 0 ? null : text.Substring(a, b + End.Length - a);
         }
 
-        public static bool Contains(string text) => FindBlock(text) != null;
+        public static bool FoundIn(string text) => FindBlock(text) != null;
 
         /// <summary>
         /// Reads the first hashcode of a text. Null when the text holds none. Encrypted sources are tried
@@ -158,7 +158,7 @@ namespace ralrovan.XCore
 
         private Dictionary<string, string> Fields() => new Dictionary<string, string>
         {
-            ["nazwa"] = this.Nazwa, ["rozmiar"] = this.Rozmiar.ToString(), ["segment"] = this.Segment.ToString(),
+            ["nazwa"] = this.Nazwa, ["rozmiar"] = this.Rozmiar.ToString(), ["segment"] = this.SegmentSize.ToString(),
             ["md5"] = this.Md5, ["uploader"] = this.Uploader, ["dla"] = this.Dla,
             ["komentarz"] = this.Komentarz, ["edycja"] = this.Edycja
         };
@@ -167,7 +167,7 @@ namespace ralrovan.XCore
         {
             string Get(string k) => f.TryGetValue(k, out string v) ? v : "";
             long.TryParse(Get("rozmiar"), out this.Rozmiar);
-            long.TryParse(Get("segment"), out this.Segment);
+            long.TryParse(Get("segment"), out this.SegmentSize);
             this.Nazwa = Get("nazwa"); this.Md5 = Get("md5"); this.Uploader = Get("uploader");
             this.Dla = Get("dla"); this.Komentarz = Get("komentarz"); this.Edycja = Get("edycja");
         }

@@ -14,7 +14,6 @@ namespace ralrovan.XCore
     {
         public string Name;
         public long Size;
-        public object Tag;
         public Action<string> Log;
         public event Action<TransferTask> Finished;
 
@@ -118,7 +117,7 @@ namespace ralrovan.XCore
             SpeedLimit.Wait(this.IsDownload, bytes, started, this.Stopping);
         }
 
-        protected void Write(string line) => this.Log?.Invoke(this.Name + ": " + line);
+        protected void LogLine(string line) => this.Log?.Invoke(this.Name + ": " + line);
 
         private void Prune()
         {
@@ -131,7 +130,7 @@ namespace ralrovan.XCore
             try { end = this.Work(); }
             catch (Exception ex)
             {
-                this.Write(ex.Message);
+                this.LogLine(ex.Message);
                 end = TaskState.Blad;
             }
             bool stopped;
@@ -143,7 +142,7 @@ namespace ralrovan.XCore
             if (!stopped) this.Finished?.Invoke(this);
         }
 
-        internal static long SegmentLength(Hashcode h, int segment) => Math.Min(h.Segment, h.Rozmiar - (segment - 1) * h.Segment);
+        internal static long SegmentLength(Hashcode h, int segment) => Math.Min(h.SegmentSize, h.Rozmiar - (segment - 1) * h.SegmentSize);
 
         internal static string Md5(Stream stream)
         {
@@ -259,10 +258,10 @@ namespace ralrovan.XCore
                         if (data == null)
                         {
                             lock (this.bad) this.bad.Add(s);
-                            this.Write("segmentu " + s + " nie ma w żadnej kopii");
+                            this.LogLine("segmentu " + s + " nie ma w żadnej kopii");
                             continue;
                         }
-                        file.Position = (s - 1) * this.Hashcode.Segment;
+                        file.Position = (s - 1) * this.Hashcode.SegmentSize;
                         file.Write(data, 0, data.Length);
                         this.have[s - 1] = true;
                         this.Count(data.Length, started);
@@ -272,7 +271,7 @@ namespace ralrovan.XCore
                 file.Position = 0;
                 this.Md5Ok = string.Equals(Md5(file), this.Hashcode.Md5, StringComparison.OrdinalIgnoreCase);
             }
-            if (!this.Md5Ok) this.Write("błędna suma MD5 pliku");
+            if (!this.Md5Ok) this.LogLine("błędna suma MD5 pliku");
             return this.Md5Ok ? TaskState.Zakonczone : TaskState.ZakonczoneZBledami;
         }
 
@@ -284,9 +283,9 @@ namespace ralrovan.XCore
             foreach (int m in this.Mirrors.Skip(at).Concat(this.Mirrors.Take(at)).Where(this.IsMirrorEnabled))
                 foreach (Source src in this.Hashcode.Sources.Where(x => x.Mirror == m && x.Segment == s))
                 {
-                    byte[] data = boxes.Fetch(src, this.Write);
+                    byte[] data = boxes.Fetch(src, this.LogLine);
                     if (data != null && data.Length == length) return data;
-                    this.Write("segmentu " + s + " brak w kopii " + m + " (" + src.Account.Address + ")");
+                    this.LogLine("segmentu " + s + " brak w kopii " + m + " (" + src.Account.Address + ")");
                 }
             return null;
         }
@@ -346,13 +345,13 @@ namespace ralrovan.XCore
             if (this.accounts == null)
             {
                 Scheme scheme = Scheme.Choose(this.options.Schemes, this.Name, this.Size);
-                if (scheme != null) this.Write("schemat " + scheme.Name);
-                this.accounts = scheme != null ? scheme.PickAccounts(this.Write) : this.options.Accounts.ToList();
+                if (scheme != null) this.LogLine("schemat " + scheme.Name);
+                this.accounts = scheme != null ? scheme.PickAccounts(this.LogLine) : this.options.Accounts.ToList();
             }
             if (this.accounts.Count == 0)
             {
                 this.accounts = null;
-                this.Write("brak kont do wysyłania");
+                this.LogLine("brak kont do wysyłania");
                 return TaskState.Blad;
             }
             int every = Math.Max(1, this.options.ChangeEvery);
@@ -360,7 +359,7 @@ namespace ralrovan.XCore
             {
                 Hashcode h = this.building ?? (this.building = new Hashcode
                 {
-                    Nazwa = this.Name, Rozmiar = this.Size, Segment = this.options.SegmentSize, Md5 = Md5(file),
+                    Nazwa = this.Name, Rozmiar = this.Size, SegmentSize = this.options.SegmentSize, Md5 = Md5(file),
                     Uploader = this.options.Uploader ?? "", Dla = this.options.Dla ?? "", Komentarz = this.options.Komentarz ?? ""
                 });
                 for (int s = 1; s <= h.SegmentCount; s++)
@@ -370,7 +369,7 @@ namespace ralrovan.XCore
                     if (this.account == null || (s - 1) % every == 0)
                         this.account = this.accounts[this.options.RandomOrder ? Rnd.Next(this.accounts.Count) : (s - 1) / every % this.accounts.Count];
                     var data = new byte[SegmentLength(h, s)];
-                    file.Position = (s - 1) * h.Segment;
+                    file.Position = (s - 1) * h.SegmentSize;
                     for (int r = 0; r < data.Length;) r += file.Read(data, r, data.Length - r);
                     DateTime started = DateTime.UtcNow;
                     h.Sources.Add(Send(this.account, 0, s, this.Name, data, this.options.Http));
@@ -382,7 +381,7 @@ namespace ralrovan.XCore
                 File.WriteAllText(this.HashcodeFile, h.ToText());
                 this.Hashcode = h;
             }
-            this.Write("hashcode zapisany w " + this.HashcodeFile);
+            this.LogLine("hashcode zapisany w " + this.HashcodeFile);
             return TaskState.Zakonczone;
         }
     }
