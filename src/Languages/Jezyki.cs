@@ -47,12 +47,12 @@ namespace ralrovan.Languages
             {
                 string tekst;
                 if (!teksty.TryGetValue(p.Key, out tekst)) continue;
-                if (p.Value is XPPanel)
+                if (p.Value is XPPanel panel)
                 {
-                    ((XPPanel)p.Value).Caption = tekst;
-                    ((XPPanel)p.Value).Invalidate();
+                    panel.Caption = tekst;
+                    panel.Invalidate();
                 }
-                else if (p.Value is Control) ((Control)p.Value).Text = tekst;
+                else if (p.Value is Control c) c.Text = tekst;
                 else ((ToolStripItem)p.Value).Text = tekst;
             }
         }
@@ -87,7 +87,7 @@ namespace ralrovan.Languages
         /// <summary>The label an element shows: an XPPanel's caption, else its Text.</summary>
         private static string Tekst(object e)
         {
-            return e is XPPanel ? ((XPPanel)e).Caption : e is Control ? ((Control)e).Text : ((ToolStripItem)e).Text;
+            return e is XPPanel panel ? panel.Caption : e is Control c ? c.Text : ((ToolStripItem)e).Text;
         }
 
         /// <summary>Named elements with a label text (not a value, not blank; tool strips themselves show none): controls from the window down, every tool strip's items and their drop-downs,
@@ -109,8 +109,8 @@ namespace ralrovan.Languages
                 bool bezEtykiety = e is TextBoxBase || e is ListControl || e is UpDownBase || e is ToolStrip || e is ToolStripControlHost;
                 if (!string.IsNullOrEmpty(nazwa) && !bezEtykiety && !string.IsNullOrWhiteSpace(Tekst(e))) wynik[nazwa] = e;
                 if (c != null) foreach (Control d in c.Controls) doZrobienia.Push(d);
-                if (e is ToolStrip) foreach (ToolStripItem d in ((ToolStrip)e).Items) doZrobienia.Push(d);
-                if (e is ToolStripDropDownItem) foreach (ToolStripItem d in ((ToolStripDropDownItem)e).DropDownItems) doZrobienia.Push(d);
+                if (e is ToolStrip pasek) foreach (ToolStripItem d in pasek.Items) doZrobienia.Push(d);
+                if (e is ToolStripDropDownItem rozwijany) foreach (ToolStripItem d in rozwijany.DropDownItems) doZrobienia.Push(d);
             }
             return wynik;
         }

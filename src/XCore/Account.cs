@@ -41,7 +41,7 @@ namespace ralrovan.XCore
 
         public static string FilePath
         {
-            get => path ?? System.IO.Path.Combine(AppPaths.ProgramFolder, "konta.txt");
+            get => path ?? Path.Combine(AppPaths.ProgramFolder, "konta.txt");
             set => path = value;
         }
 

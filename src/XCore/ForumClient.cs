@@ -12,7 +12,7 @@ namespace ralrovan.XCore
     }
 
     /// <summary>A forum of serwery.txt; the session cookie is kept between calls.
-    /// Refusals other than a bad login throw WebException with the forum's text.</summary>
+    /// Refusals, except of a login, throw WebException with the forum's text.</summary>
     public class ForumClient
     {
         private readonly ForumInfo forum;

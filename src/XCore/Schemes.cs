@@ -93,12 +93,12 @@ namespace ralrovan.XCore
         public static Scheme Parse(string text)
         {
             string[] p = text.Split('|').Select(Uri.UnescapeDataString).ToArray();
-            bool F(int i) => p[2][i] == '1';
+            bool Flag(int i) => p[2][i] == '1';
             return new Scheme
             {
                 Name = p[0], Entries = p[1].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList(),
-                RegisterAccounts = F(0), RandomFromDatabase = F(1), DelFromDatabase = F(2), ApplyToSize = F(3), SizeGreater = F(4), SizeLess = F(5),
-                ApplyToName = F(6), ApplyToExtensions = F(7), Default = F(8),
+                RegisterAccounts = Flag(0), RandomFromDatabase = Flag(1), DelFromDatabase = Flag(2), ApplyToSize = Flag(3), SizeGreater = Flag(4), SizeLess = Flag(5),
+                ApplyToName = Flag(6), ApplyToExtensions = Flag(7), Default = Flag(8),
                 SizeGreaterMB = decimal.Parse(p[3], CultureInfo.InvariantCulture), SizeLessMB = decimal.Parse(p[4], CultureInfo.InvariantCulture),
                 NameText = p[5], Extensions = p[6]
             };
@@ -134,11 +134,11 @@ namespace ralrovan.XCore
 
     internal static class Rnd
     {
-        private static readonly Random R = new Random();
+        private static readonly Random random = new Random();
 
         public static int Next(int n)
         {
-            lock (R) return R.Next(n);
+            lock (random) return random.Next(n);
         }
 
         /// <summary>Random lower-case letters and digits, starting with a letter.</summary>
