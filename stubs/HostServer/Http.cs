@@ -70,7 +70,7 @@ namespace HostServer
                         return (400, "Niedozwolony znak w loginie lub haśle");
                     return this.Rejestruj(adres, haslo) ? (200, adres) : (409, "Konto " + adres + " już istnieje");
                 case "POST /upload":
-                    if (!this.Konto(adres, haslo))
+                    if (!this.DobreHaslo(adres, haslo))
                         return (403, "Złe konto lub hasło");
                     this.Zapisz(adres, Latin1.GetBytes(Mime(adres, p["temat"] ?? "", p["plik"] ?? "plik", cialo)));
                     return (200, "OK");

@@ -98,12 +98,12 @@ namespace HostServer
             string mechanizm = a.Length > 0 ? a[0].ToUpperInvariant() : "", adres = null, haslo = null;
             if (mechanizm == "LOGIN")
             {
-                adres = a.Length > 1 ? Base64(a[1]) : Zapytaj(r, w, "334 VXNlcm5hbWU6");
+                adres = a.Length > 1 ? ZBase64(a[1]) : Zapytaj(r, w, "334 VXNlcm5hbWU6");
                 haslo = Zapytaj(r, w, "334 UGFzc3dvcmQ6");
             }
             else if (mechanizm == "PLAIN")
             {
-                string[] p = (a.Length > 1 ? Base64(a[1]) : Zapytaj(r, w, "334 "))?.Split('\0');
+                string[] p = (a.Length > 1 ? ZBase64(a[1]) : Zapytaj(r, w, "334 "))?.Split('\0');
                 if (p != null && p.Length == 3)
                 {
                     adres = p[1];
@@ -115,7 +115,7 @@ namespace HostServer
                 w.WriteLine("504 Unrecognized authentication type");
                 return null;
             }
-            bool dobre = this.Konto(adres, haslo);
+            bool dobre = this.DobreHaslo(adres, haslo);
             w.WriteLine(dobre ? "235 Authentication successful" : "535 Authentication failed");
             return dobre ? adres : null;
         }
@@ -123,10 +123,10 @@ namespace HostServer
         private static string Zapytaj(StreamReader r, StreamWriter w, string pytanie)
         {
             w.WriteLine(pytanie);
-            return Base64(Czytaj(r, w));
+            return ZBase64(Czytaj(r, w));
         }
 
-        private static string Base64(string s)
+        private static string ZBase64(string s)
         {
             try { return Encoding.UTF8.GetString(Convert.FromBase64String(s ?? "")); }
             catch (FormatException) { return null; }
@@ -169,7 +169,7 @@ namespace HostServer
                     uzytkownik = arg;
                     w.WriteLine("+OK");
                 }
-                else if (lista == null && polecenie == "PASS" && this.Konto(uzytkownik, arg))
+                else if (lista == null && polecenie == "PASS" && this.DobreHaslo(uzytkownik, arg))
                 {
                     lista = this.Wiadomosci(uzytkownik);
                     w.WriteLine("+OK " + lista.Count + " messages");

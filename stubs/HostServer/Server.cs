@@ -156,7 +156,7 @@ namespace HostServer
 
         private bool Istnieje(string adres) => adres != null && this.Wczytaj(this.Plik("konta.txt")).ContainsKey(adres);
 
-        private bool Konto(string adres, string haslo) =>
+        private bool DobreHaslo(string adres, string haslo) =>
             adres != null && this.Wczytaj(this.Plik("konta.txt")).TryGetValue(adres, out var h) && h == haslo;
 
         private string Skrzynka(string adres) => this.Plik("skrzynki", adres.ToLowerInvariant());

@@ -244,7 +244,7 @@ namespace XPTable.Models
             return this.rows.Contains(row);
         }
 
-        /// <summary>Only the rows from..to selected; the focus goes to row to.</summary>
+        /// <summary>The rows from..to selected, the others first dropped when clear; the focus goes to row to.</summary>
         internal void Set(int from, int to, int column, bool clear)
         {
             Row focus = this.owner.Rows[to];
