@@ -20,7 +20,6 @@ namespace ralrovan.Tests
             this.form = Gui.Open();
             this.form.Get<TextBox>("SettingsDownloadFolder").Text = Path.Combine(this.folder, "pobrane");
             this.form.Get<CheckBox>("SettingsSearchHashcode").Checked = false;
-            this.form.Get<CheckBox>("SettingsDownloadSpeedLimit").Checked = false;
             SpeedLimit.DownloadKBs = 0;
         }
 
@@ -144,14 +143,14 @@ namespace ralrovan.Tests
             Assert.True(Gui.Wait(() => t.SegmentsDone == 1));
             System.Threading.Thread.Sleep(500);
             this.form.Get<CheckBox>("SettingsDownloadSpeedLimit").Checked = false;
-            Assert.True(this.Done(t), "256 KB at the first commit's 1 KB/s would wait minutes");
+            Assert.True(this.Done(t), "256 KB at the default 1 KB/s would wait minutes");
             Assert.Equal(data, File.ReadAllBytes(t.FilePath));
         }
 
         [Fact]
         public void QueuedItemIsMovedAndStarted()
         {
-            DownloadTask[] q = Enumerable.Range(0, 3).Select(i => this.form.QueueDownload(this.Upload(out byte[] d, 500, 500, this.jan).ToText())).ToArray();
+            DownloadTask[] q = Enumerable.Range(0, 3).Select(i => this.form.QueueDownload(this.Upload(out _, 500, 500, this.jan).ToText())).ToArray();
             TableModel queue = this.Model("QueueItems");
             this.form.Get<Button>("queueButton").PerformClick();
             this.Select(queue, r => r.Tag == q[2]);
@@ -168,7 +167,7 @@ namespace ralrovan.Tests
         public void DisabledMirrorIsNotUsedAndOneSwitchedToIs()
         {
             TableModel lista = this.Model("ListaItems");
-            DownloadTask t = this.AddStopped(this.Upload(out byte[] data, 3000, 1000, null, this.ola));
+            DownloadTask t = this.AddStopped(this.Upload(out _, 3000, 1000, null, this.ola));
             this.Select(lista, r => r.Tag is Tuple<DownloadTask, int> m && m.Item1 == t && m.Item2 == 1);
             this.Click("toolStripMenuItem3");
             Assert.Equal("    Mirror 1 (wyłączony)", lista.Selections.SelectedItems[0].Cells[0].Text);
@@ -177,23 +176,23 @@ namespace ralrovan.Tests
             Assert.Equal(TaskState.ZakonczoneZBledami, t.State);
             Assert.NotEmpty(t.BadSegments);
 
-            DownloadTask t2 = this.AddStopped(this.Upload(out byte[] data2, 3000, 1000, null, this.ola));
+            DownloadTask t2 = this.AddStopped(this.Upload(out byte[] data, 3000, 1000, null, this.ola));
             this.Select(lista, r => r.Tag is Tuple<DownloadTask, int> m && m.Item1 == t2 && m.Item2 == 1);
             this.Click("toolStripMenuItem2");
             Assert.Equal(1, t2.CurrentMirror);
             int mark = this.form.Get<RichTextBox>("LogBox").TextLength;
             this.Click("resumeButton");
             Assert.True(this.Done(t2));
-            Assert.Equal(data2, File.ReadAllBytes(t2.FilePath));
+            Assert.Equal(data, File.ReadAllBytes(t2.FilePath));
             Assert.DoesNotContain("w kopii 0", this.form.Get<RichTextBox>("LogBox").Text.Substring(mark));
         }
 
         [Fact]
         public void NaPoczatekPutsTheDownloadAtTheQueueHead()
         {
-            DownloadTask waiting = this.form.QueueDownload(this.Upload(out byte[] d1, 500, 500, this.jan).ToText());
+            DownloadTask waiting = this.form.QueueDownload(this.Upload(out _, 500, 500, this.jan).ToText());
             SpeedLimit.DownloadKBs = 1;
-            DownloadTask t = this.form.AddDownload(this.Upload(out byte[] d2, 4096, 2048, this.jan).ToText());
+            DownloadTask t = this.form.AddDownload(this.Upload(out _, 4096, 2048, this.jan).ToText());
             this.Select(this.Model("ListaItems"), r => r.Tag == t);
             this.form.Get<Button>("uploadButton").PerformClick();
             this.Click("naPoczatekToolStripMenuItem");
@@ -211,7 +210,7 @@ namespace ralrovan.Tests
         {
             TableModel rows = this.Model("ListaItems");
             this.MenuIs("ListaMenu");
-            DownloadTask t = this.AddStopped(this.Upload(out byte[] data, 3000, 1000, null, this.ola));
+            DownloadTask t = this.AddStopped(this.Upload(out _, 3000, 1000, null, this.ola));
             this.MenuIs("ListaItemMenu");
             this.Select(rows, r => r.Tag is Tuple<DownloadTask, int> m && m.Item2 == 1);
             this.MenuIs("ListaMirrorMenu");
@@ -233,7 +232,7 @@ namespace ralrovan.Tests
         [Fact]
         public void HashcodeOnTheClipboardIsPickedUp()
         {
-            Hashcode h1 = this.Upload(out byte[] d1, 500, 500, this.jan), h2 = this.Upload(out byte[] d2, 500, 500, this.jan);
+            Hashcode h1 = this.Upload(out _, 500, 500, this.jan), h2 = this.Upload(out _, 500, 500, this.jan);
             try
             {
                 Clipboard.SetText(h2.ToText());

@@ -108,7 +108,7 @@ namespace ralrovan.Tests
             Hashcode nowy = Hashcode.Read(this.shown.Single(), null, null);
             Assert.Equal(new[] { 0, 1 }, nowy.Mirrors);
             Assert.Equal(2, nowy.Sources.Where(s => s.Mirror == 1).Select(s => s.Login).Distinct().Count());
-            Assert.Equal(new[] { "sprawne 4 z 4" }, SegmentCheck.Check(nowy, out int w, out int t).Skip(4));
+            Assert.Equal(new[] { "sprawne 4 z 4" }, SegmentCheck.Check(nowy, out _, out _).Skip(4));
         }
 
         [Fact]

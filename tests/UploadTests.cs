@@ -40,12 +40,12 @@ namespace ralrovan.Tests
             this.form.Call(przycisk);
         }
 
-        private string File(string name, int size)
+        private string RandomFile(string name, int size)
         {
             string path = Path.Combine(this.folder, name);
             byte[] data = new byte[size];
             new Random(size).NextBytes(data);
-            System.IO.File.WriteAllBytes(path, data);
+            File.WriteAllBytes(path, data);
             return path;
         }
 
@@ -57,7 +57,7 @@ namespace ralrovan.Tests
         private Hashcode[] Uploaded(int count)
         {
             Assert.True(Gui.Wait(() => this.Items("UploadedItems").Rows.Count == count, 60), this.form.Get<RichTextBox>("LogBox").Text);
-            return this.Items("UploadedItems").Rows.Select(w => Hashcode.Read(System.IO.File.ReadAllText((string)w.Tag), null, null)).ToArray();
+            return this.Items("UploadedItems").Rows.Select(w => Hashcode.Read(File.ReadAllText((string)w.Tag), null, null)).ToArray();
         }
 
         private void Scheme(bool help, string name, string entry, params string[] ticks)
@@ -79,9 +79,9 @@ namespace ralrovan.Tests
         public void DroppedFilesUploadInTurnIntoUploadedAndTheirHashcodesDownloadThem()
         {
             this.Account("jan", "tajne");
-            string a = this.File("a.bin", 1500000), b = this.File("b.txt", 3000), c = this.File("c.bin", 10);
+            string a = this.RandomFile("a.bin", 1500000), b = this.RandomFile("b.txt", 3000), c = this.RandomFile("c.bin", 10);
             this.Drop(a, c, b);
-            System.IO.File.Delete(c);
+            File.Delete(c);
             Assert.Same(this.Items("UploadItems"), this.form.Get<Table>("Lista").TableModel);
             Assert.Single(this.Items("UploadItems").Rows);
             Assert.Equal(new[] { "c.bin", "b.txt" }, this.Items("UploadQueueItems").Rows.Select(w => w.Cells[0].Text));
@@ -95,7 +95,7 @@ namespace ralrovan.Tests
                 DownloadTask d = new DownloadTask(x, Path.Combine(this.folder, "dl"));
                 d.Start();
                 Assert.True(Gui.Wait(() => d.State == TaskState.Zakonczone, 60));
-                Assert.Equal(System.IO.File.ReadAllBytes(Path.Combine(this.folder, x.Nazwa)), System.IO.File.ReadAllBytes(d.FilePath));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(this.folder, x.Nazwa)), File.ReadAllBytes(d.FilePath));
             }
         }
 
@@ -121,7 +121,7 @@ namespace ralrovan.Tests
         public void AccountsFromFileSkipBadLines()
         {
             string plik = Path.Combine(this.folder, "konta-upload.txt");
-            System.IO.File.WriteAllText(plik, "ala:a1\r\nzła linia\r\n\r\n:bez\r\nbob:b1\r\n");
+            File.WriteAllText(plik, "ala:a1\r\nzła linia\r\n\r\n:bez\r\nbob:b1\r\n");
             this.form.Okno = o => { ((OpenFileDialog)o).FileName = plik; return DialogResult.OK; };
             this.form.Call("loadfile_Click");
             Assert.Equal(new[] { "ala:a1:localhost", "bob:b1:localhost" }, this.Items("UploadAccsItems").Rows.Select(w => string.Join(":", w.Cells.Select(c => c.Text))));
@@ -170,7 +170,7 @@ namespace ralrovan.Tests
             this.Account("jan", "tajne");
             this.form.Get<TextBox>("SettingsUploadSchemeApplyToExtensionsValue").Text = "zip, rar";
             this.Scheme(false, "archiwa", "1", "RandomFromDatabase", "ApplyToExtensions");
-            this.Drop(this.File("x.zip", 2000), this.File("y.txt", 2000));
+            this.Drop(this.RandomFile("x.zip", 2000), this.RandomFile("y.txt", 2000));
             Hashcode[] h = this.Uploaded(2);
             Assert.Equal("ola", h[0].Sources.Single().Login);
             Assert.Equal("jan", h[1].Sources.Single().Login);
@@ -182,7 +182,7 @@ namespace ralrovan.Tests
             this.Account("jan", "tajne");
             this.Scheme(true, "pomoc", "1");
             this.form.Call("SettingsUploadSchemeHelpSetAsDefault_Click");
-            string c = this.File("c.bin", 5000);
+            string c = this.RandomFile("c.bin", 5000);
             this.form.AddUploads(new[] { c, c });
             Assert.True(Gui.Wait(() => this.Items("UploadQueueItems").Rows.Count + this.Items("UploadItems").Rows.Count == 0, 60));
             this.Uploaded(1);

@@ -81,7 +81,7 @@ namespace ralrovan.Tests
                     form.Get<Button>(page[0]).PerformClick();
                     Assert.True(form.Get<Panel>(page[1]).Visible);
                     Assert.False(form.Get<SplitContainer>("splitContainer1").Visible);
-                    Assert.Empty(bars.Where(b => form.Get<ToolStrip>(b).Visible));
+                    Assert.DoesNotContain(bars, b => form.Get<ToolStrip>(b).Visible);
                 }
             }
         }
