@@ -29,7 +29,7 @@ namespace ralrovan
             this.SettingsLanguage.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SettingsLanguage.Location = new System.Drawing.Point(407, 12);
             this.SettingsLanguage.Name = "SettingsLanguage";
-            this.SettingsLanguage.SelectedItem2 = "";
+            this.SettingsLanguage.SelectedItemText = "";
             this.SettingsLanguage.Size = new System.Drawing.Size(263, 21);
             this.SettingsLanguage.TabIndex = 14;
             this.SettingsLanguage.SelectedIndexChanged += new System.EventHandler(this.DefaultLang_SelectedIndexChanged);

@@ -87,7 +87,7 @@ namespace ralrovan
 	  	    this.SettingsUploadSchemeHelpHostList.FormattingEnabled = true;
 	  	    this.SettingsUploadSchemeHelpHostList.Location = new System.Drawing.Point(67, 78);
 	  	    this.SettingsUploadSchemeHelpHostList.Name = "SettingsUploadSchemeHelpHostList";
-	  	    this.SettingsUploadSchemeHelpHostList.SelectedItem2 = "";
+	  	    this.SettingsUploadSchemeHelpHostList.SelectedItemText = "";
 	  	    this.SettingsUploadSchemeHelpHostList.Size = new System.Drawing.Size(154, 21);
 	  	    this.SettingsUploadSchemeHelpHostList.TabIndex = 64;
 	  	    // 
@@ -546,7 +546,7 @@ namespace ralrovan
 	  	    this.SettingsUploadSchemeHostList.FormattingEnabled = true;
 	  	    this.SettingsUploadSchemeHostList.Location = new System.Drawing.Point(67, 78);
 	  	    this.SettingsUploadSchemeHostList.Name = "SettingsUploadSchemeHostList";
-	  	    this.SettingsUploadSchemeHostList.SelectedItem2 = "";
+	  	    this.SettingsUploadSchemeHostList.SelectedItemText = "";
 	  	    this.SettingsUploadSchemeHostList.Size = new System.Drawing.Size(154, 21);
 	  	    this.SettingsUploadSchemeHostList.TabIndex = 64;
 	  	    // 

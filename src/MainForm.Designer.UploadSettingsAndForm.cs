@@ -55,7 +55,7 @@ namespace ralrovan
             this.UploadSettingsHost.FormattingEnabled = true;
             this.UploadSettingsHost.Location = new System.Drawing.Point(444, 48);
             this.UploadSettingsHost.Name = "UploadSettingsHost";
-            this.UploadSettingsHost.SelectedItem2 = "";
+            this.UploadSettingsHost.SelectedItemText = "";
             this.UploadSettingsHost.Size = new System.Drawing.Size(171, 21);
             this.UploadSettingsHost.TabIndex = 70;
             // 

@@ -278,7 +278,7 @@ namespace ralrovan
                 lista.SelectedIndex = lista.Items.Count > 0 ? 0 : -1;
             }
             this.SettingsLanguage.Items.AddRange(Jezyki.Lista().ToArray());
-            this.SettingsLanguage.SelectedItem2 = Jezyki.Polski;
+            this.SettingsLanguage.SelectedItemText = Jezyki.Polski;
             this.MakeColumns();
             this.LoadSettings();
             this.LoadSchemes();
@@ -476,7 +476,7 @@ namespace ralrovan
         private void DefaultLang_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (this.tekstyPolskie == null || this.SettingsLanguage.SelectedIndex < 0) return;
-            string jezyk = this.SettingsLanguage.SelectedItem2;
+            string jezyk = this.SettingsLanguage.SelectedItemText;
             Jezyki.Zastosuj(this, jezyk == Jezyki.Polski ? this.tekstyPolskie : Jezyki.Wczytaj(jezyk));
             this.SettingsSegmentSize_ValueChanged(this, e);
             this.trayIconInfo.Text = this.trayIconInfo.Text.Replace("{wersja}", Application.ProductVersion);

@@ -615,7 +615,7 @@ namespace ralrovan
             Row w = this.UploadAccsItems.Rows[e.Row];
             this.UploadSettingsLogin.Text = w.Cells[0].Text;
             this.UploadSettingsHaslo.Text = w.Cells[1].Text;
-            this.UploadSettingsHost.SelectedItem2 = w.Cells[2].Text;
+            this.UploadSettingsHost.SelectedItemText = w.Cells[2].Text;
         }
 
         private void SettingsUploadAccs_CellKeyUp(object sender, XPTable.Events.CellKeyEventArgs e)

@@ -37,7 +37,7 @@ namespace ralrovan.Tests
             form.Get<TextBox>("SettingsComment").Text = "dwie linie\nC:\\nowy";
             form.Get<NumericUpDown>("SettingsWaitBeforeUpload").Controls[1].Text = "12"; // typed, then the window closed
             form.Get<ComboBox>("SettingsDownloadFinishedFlag").SelectedIndex = 2;
-            form.Get<ComboBoxEx>("SettingsLanguage").SelectedItem2 = "English";
+            form.Get<ComboBoxEx>("SettingsLanguage").SelectedItemText = "English";
             form.Get<TrackBar>("SettingsSegmentSize").Value = 3;
             form.Get<ListBox>("SettingsDownloadPasswordsList").Items.Add("tajne");
             form.Get<Table>("SettingsUploadAccs").TableModel.Rows.Add(new Row(new string[] { "jan", "ha:slo", "localhost" }));
@@ -56,7 +56,7 @@ namespace ralrovan.Tests
                 Assert.Equal("dwie linie\nC:\\nowy", form.Get<TextBox>("SettingsComment").Text.Replace("\r\n", "\n"));
                 Assert.Equal(12, form.Get<NumericUpDown>("SettingsWaitBeforeUpload").Value);
                 Assert.Equal(2, form.Get<ComboBox>("SettingsDownloadFinishedFlag").SelectedIndex);
-                Assert.Equal("English", form.Get<ComboBoxEx>("SettingsLanguage").SelectedItem2);
+                Assert.Equal("English", form.Get<ComboBoxEx>("SettingsLanguage").SelectedItemText);
                 Assert.Equal("     Downloading", form.Get<Button>("activeButton").Text);
                 Assert.Equal(3, form.Get<TrackBar>("SettingsSegmentSize").Value);
                 Assert.Contains("tajne", form.Get<ListBox>("SettingsDownloadPasswordsList").Items.Cast<string>());
@@ -110,7 +110,7 @@ namespace ralrovan.Tests
                 ComboBoxEx jezyk = form.Get<ComboBoxEx>("SettingsLanguage");
                 Assert.Equal(new string[] { "Polski", "English" }, jezyk.Items.Cast<string>().ToArray());
 
-                jezyk.SelectedItem2 = "English";
+                jezyk.SelectedItemText = "English";
                 Dictionary<string, string> teraz = Jezyki.Teksty(form);
                 Assert.Empty(teraz.Keys.Except(angielskie.Keys));
                 foreach (string nazwa in teraz.Keys.Where(n => n != "trayIconInfo"))
@@ -119,10 +119,10 @@ namespace ralrovan.Tests
                 }
                 Assert.Equal("ralrovan " + Application.ProductVersion, teraz["trayIconInfo"]);
 
-                jezyk.SelectedItem2 = "Polski";
+                jezyk.SelectedItemText = "Polski";
                 Assert.Equal(polskie.OrderBy(p => p.Key), Jezyki.Teksty(form).OrderBy(p => p.Key));
                 form.Get<TrackBar>("SettingsSegmentSize").Value = 10;
-                jezyk.SelectedItem2 = "English";
+                jezyk.SelectedItemText = "English";
                 Assert.Equal("10 MB", form.Get<Label>("label10").Text);
             }
             finally

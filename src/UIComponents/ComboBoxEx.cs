@@ -6,7 +6,7 @@ namespace System.Windows.Forms
     public class ComboBoxEx : ComboBox
     {
         /// <summary>Text of the selected item ("" with none); setting it selects the item with that text, or nothing.</summary>
-        public string SelectedItem2
+        public string SelectedItemText
         {
             get { return this.SelectedIndex < 0 ? "" : this.GetItemText(this.SelectedItem); }
             set
