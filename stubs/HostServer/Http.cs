@@ -66,7 +66,7 @@ namespace HostServer
                 case "POST /register":
                     if (string.IsNullOrEmpty(login) || string.IsNullOrEmpty(haslo))
                         return (400, "Brak loginu lub hasła");
-                    if (adres.IndexOfAny(new[] { '/', '\\', '\t', '\r', '\n' }) >= 0 || haslo.IndexOfAny(new[] { '\r', '\n' }) >= 0)
+                    if (adres.IndexOfAny(new[] { '/', '\\' }) >= 0 || PsujeWpis(adres, haslo))
                         return (400, "Niedozwolony znak w loginie lub haśle");
                     return this.Rejestruj(adres, haslo) ? (200, adres) : (409, "Konto " + adres + " już istnieje");
                 case "POST /upload":
@@ -77,7 +77,7 @@ namespace HostServer
                 case "POST /forum/register":
                     if (string.IsNullOrEmpty(login) || string.IsNullOrEmpty(haslo))
                         return (400, "Brak loginu lub hasła");
-                    if (login.IndexOfAny(new[] { '\t', '\r', '\n' }) >= 0 || haslo.IndexOfAny(new[] { '\r', '\n' }) >= 0)
+                    if (PsujeWpis(login, haslo))
                         return (400, "Niedozwolony znak w loginie lub haśle");
                     return this.Dopisz(uzytkownicy, login, haslo) ? (200, "OK") : (409, "Użytkownik " + login + " już istnieje");
                 case "POST /forum/login":

@@ -130,6 +130,10 @@ namespace HostServer
             return d;
         }
 
+        /// <summary>True when the key or the value would break the key<TAB>value lines.</summary>
+        private static bool PsujeWpis(string klucz, string wartosc) =>
+            klucz.IndexOfAny(new[] { '\t', '\r', '\n' }) >= 0 || wartosc.IndexOfAny(new[] { '\r', '\n' }) >= 0;
+
         /// <summary>Adds a key<TAB>value line; false when the key is there already.</summary>
         private bool Dopisz(string plik, string klucz, string wartosc)
         {
